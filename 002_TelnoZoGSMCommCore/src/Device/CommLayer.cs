@@ -3,7 +3,6 @@ using System.Collections;
 
 using TelnoZo.GSMCommCore.Protocol;
 using TelnoZo.SerialBase;
-using SerialPorts;
 
 namespace TelnoZo.GSMCommCore.Device
 {

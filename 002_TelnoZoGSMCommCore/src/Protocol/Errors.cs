@@ -14,7 +14,9 @@ namespace TelnoZo.GSMCommCore.Protocol
 
 		public const int DEVICE_IO = -10;
 		public const int DEVICE_DATA = -12;
+		public const int WRONG_PARAMETER_VALUE = DEVICE_DATA;
 		public const int DEVICE_PROTOCOL = -14;
+		public const int PROTOCOL_UNPROCESSABLE_DATA = DEVICE_PROTOCOL;
 		public const int DEVICE_TIMEOUT = -16;
 		public const int DEVICE_CONNECT = -18;
 

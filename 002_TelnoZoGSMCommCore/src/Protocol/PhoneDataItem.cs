@@ -228,15 +228,15 @@ namespace TelnoZo.GSMCommCore.Protocol
             {
                 // Group is stored zero-based in the GROUP_MASK bits from bit 12 upward and shown
                 // one-based. Field value 0 reads as group 1.
-                return ((this.Permissions & TelnoZo.GSMCommCore.Memory.Permissions.GROUP_MASK) >> 12) + 1;
+                return ((this.Permissions & TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK) >> 12) + 1;
             }
             set 
             {
                 // Clear the group bits first so the OR below does not merge with the old group.
-                this.Permissions &= (ushort)~TelnoZo.GSMCommCore.Memory.Permissions.GROUP_MASK;
+                this.Permissions &= (ushort)~TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK;
                 // Values outside the field are cut off by the mask. With the shift of 12, groups
                 // wrap modulo the mask width.
-                this.Permissions |= (ushort)(((value - 1) << 12) & TelnoZo.GSMCommCore.Memory.Permissions.GROUP_MASK);
+                this.Permissions |= (ushort)(((value - 1) << 12) & TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK);
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using TelnoZo.GSMCommCore.Protocol;
-using TelnoZo.GSMCommCore.Protocol.Commands;
 
 
 namespace TelnoZo.GSMCommCore.Device.Database

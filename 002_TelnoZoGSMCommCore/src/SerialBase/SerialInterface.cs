@@ -78,7 +78,7 @@ namespace TelnoZo.SerialBase
 		public void Recv(ref byte[] data)
 		{
 			data = new byte[Ready()];
-			try { Array.Resize(ref data, port.Read(data, 0, data.Length)); }
+			try { if (data.Length > 0) Array.Resize(ref data, port.Read(data, 0, data.Length)); }
 			catch (Exception e) { fault = e.Message; data = new byte[0]; }
 		}
 	}

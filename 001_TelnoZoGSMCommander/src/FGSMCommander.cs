@@ -102,13 +102,13 @@ namespace TelnoZo.GSMCommander
             // DeviceMode is stored as the enum name written on closing. oeOnline reconnects over
             // the last port, and oeOffline opens the local database only. Any other value leaves
             // the tool disconnected.
-            if (Configuration.GetString(GSMConfigurationItems.App.DeviceMode) == Convert.ToString(EMode.oeOnline))
+            if (Configuration.GetString(GSMConfigurationItems.App.DeviceMode) == Convert.ToString(EMode.Online))
             {
 				Device_Connect(
 					Configuration.GetInt(GSMConfigurationItems.Device.LastUsedPort),
 					248);
 			}
-            if (Configuration.GetString(GSMConfigurationItems.App.DeviceMode) == Convert.ToString(EMode.oeOffline))
+            if (Configuration.GetString(GSMConfigurationItems.App.DeviceMode) == Convert.ToString(EMode.Offline))
             {
                 Device_Connect(
                     Configuration.GetInt(GSMConfigurationItems.Device.LastUsedPort),
@@ -492,11 +492,11 @@ namespace TelnoZo.GSMCommander
 			// mode.
 			if (text == "")
             {
-                if (device != null && device.Mode == EMode.oeOnline)
+                if (device != null && device.Mode == EMode.Online)
                 {
                     sbpMessage.Text = String.Format(FGSMCommander_Lng.StatusBar.sbDeviceOnline, device.SerialNumber, device.FW_Version);
                 }
-                else if (device != null && device.Mode == EMode.oeOffline)
+                else if (device != null && device.Mode == EMode.Offline)
                 {
                     // The path is built as Dir, separator, file name, "." and extension. For
                     // example, Dir "C:\data", name "gsm" and extension "xml" give
@@ -516,12 +516,12 @@ namespace TelnoZo.GSMCommander
 		}
 		private void SetConnectionInfo()
 		{
-            if (device != null && device.Mode == EMode.oeOnline)
+            if (device != null && device.Mode == EMode.Online)
             {
-                sbpDevice.Text = String.Format(FGSMCommander_Lng.StatusBar.Device.sbConnected, device.Port);
+                sbpDevice.Text = String.Format(FGSMCommander_Lng.StatusBar.Device.sbConnected, device.DataLayer.Port);
                 SetMenuDependence(device.Mode);
             }
-            else if (device != null && device.Mode == EMode.oeOffline)
+            else if (device != null && device.Mode == EMode.Offline)
             {
                 sbpDevice.Text = FGSMCommander_Lng.StatusBar.Device.sbConnectedOffline;
                 SetMenuDependence(device.Mode);
@@ -529,7 +529,7 @@ namespace TelnoZo.GSMCommander
 			else
             {
 				sbpDevice.Text = FGSMCommander_Lng.StatusBar.Device.sbDisconnected;
-                SetMenuDependence(EMode.oeNone);
+                SetMenuDependence(EMode.Disconnected);
 			}
 		}
         /// <summary>
@@ -538,16 +538,16 @@ namespace TelnoZo.GSMCommander
         /// </summary>
         private void SetMenuDependence(EMode mode)
         {
-            miDeviceGroups.Enabled = (mode != EMode.oeNone);
-            miDeviceEvents.Enabled = (mode != EMode.oeNone);
-            miDevicePhones.Enabled = (mode != EMode.oeNone);
-            miDeviceCalendar.Enabled = (mode != EMode.oeNone);
-            miDeviceDallas.Enabled = (mode != EMode.oeNone);
-            miDeviceDatabase.Enabled = (mode != EMode.oeNone);
-            miDeviceSettings.Enabled = (mode == EMode.oeOnline);
-            this.tcContent.Visible = (mode != EMode.oeNone);
+            miDeviceGroups.Enabled = (mode != EMode.Disconnected);
+            miDeviceEvents.Enabled = (mode != EMode.Disconnected);
+            miDevicePhones.Enabled = (mode != EMode.Disconnected);
+            miDeviceCalendar.Enabled = (mode != EMode.Disconnected);
+            miDeviceDallas.Enabled = (mode != EMode.Disconnected);
+            miDeviceDatabase.Enabled = (mode != EMode.Disconnected);
+            miDeviceSettings.Enabled = (mode == EMode.Online);
+            this.tcContent.Visible = (mode != EMode.Disconnected);
             // menu
-            miDeviceConnect.Text = (mode == EMode.oeNone ? FGSMCommander_Lng.MainMenu.miDeviceConnect : FGSMCommander_Lng.MainMenu.miDeviceDisconnect);
+            miDeviceConnect.Text = (mode == EMode.Disconnected ? FGSMCommander_Lng.MainMenu.miDeviceConnect : FGSMCommander_Lng.MainMenu.miDeviceDisconnect);
         }
 
 		#endregion Status Change
@@ -781,7 +781,7 @@ namespace TelnoZo.GSMCommander
             // offline mode.
             fsa.AllowChangeAppEventStoring = false;
 			if(device != null)
-                fsa.AllowChangeAppEventStoring = !(device.Mode == EMode.oeNone);
+                fsa.AllowChangeAppEventStoring = !(device.Mode == EMode.Disconnected);
 
 			if (fsa.ShowDialog() == DialogResult.OK)
 			{
@@ -807,7 +807,7 @@ namespace TelnoZo.GSMCommander
 		{
             // The same menu item connects when there is no device or its mode is oeNone, and
             // disconnects otherwise.
-            if (device == null || device.Mode == EMode.oeNone)
+            if (device == null || device.Mode == EMode.Disconnected)
             {
                 Device.FConnectDialog fcd = new Device.FConnectDialog();
                 fcd.Port = (int)Configuration.GetInt(GSMConfigurationItems.Device.LastUsedPort);
@@ -862,10 +862,10 @@ namespace TelnoZo.GSMCommander
         {
             // When online, every section is first read from the unit into the database, so the
             // export matches the unit.
-            if (device.Mode == EMode.oeOnline)
+            if (device.Mode == EMode.Online)
             {
                 this.Loader.Show(0, 100, 0, "");
-                device.Device_Fill_DB(TelnoZo.GSMCommCore.Device.Database.EDatabaseSection.dsAll);
+                device.Device_Fill_DB(TelnoZo.GSMCommCore.Device.Database.EDatabaseSection.All);
                 Loader.Hide();
             }
             if (!device.IsError)
@@ -875,7 +875,7 @@ namespace TelnoZo.GSMCommander
                 sd.FileName = DatabaseHandler.DB_Filename;
                 sd.Filter = "XML|*.xml|bdb|*.bdb";
                 if (sd.ShowDialog() == DialogResult.OK)
-                    DatabaseHandler.Save(device.Database, sd.FileName, sd.FilterIndex == 1 ? DatabaseHandler.DatabaseMode.dmXML : DatabaseHandler.DatabaseMode.dmBinary);
+                    DatabaseHandler.Save(device.Database, sd.FileName, sd.FilterIndex == 1 ? DatabaseHandler.DatabaseMode.XML : DatabaseHandler.DatabaseMode.Binary);
             }
             else
                 DispatchError();
@@ -894,17 +894,17 @@ namespace TelnoZo.GSMCommander
                 // case-insensitively. "backup.XML" loads as XML, and any other ending, such as
                 // "data.bdb", loads as binary. The filter index chosen in the dialog is ignored
                 // here.
-                DatabaseHandler.DatabaseMode dbMode = (od.FileName.Substring(od.FileName.Length - 3, 3).ToLower() == "xml") ? DatabaseHandler.DatabaseMode.dmXML : DatabaseHandler.DatabaseMode.dmBinary;
+                DatabaseHandler.DatabaseMode dbMode = (od.FileName.Substring(od.FileName.Length - 3, 3).ToLower() == "xml") ? DatabaseHandler.DatabaseMode.XML : DatabaseHandler.DatabaseMode.Binary;
                 // warning 
                 if (MessageBox.Show(FGSMCommander_Lng.ImportConfirmDialog.Message, FGSMCommander_Lng.ImportConfirmDialog.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     return;
                 // The imported file replaces the database in memory before anything is sent to the
                 // unit. In online mode it is then written to the unit in full.
                 DatabaseHandler.Load(out device.database, od.FileName, dbMode);
-                if (device.Mode == EMode.oeOnline)
+                if (device.Mode == EMode.Online)
                 {
                     this.Loader.Show(0, 100, 0, "");
-                    device.DB_Fill_Device(TelnoZo.GSMCommCore.Device.Database.EDatabaseSection.dsAll);
+                    device.DB_Fill_Device(TelnoZo.GSMCommCore.Device.Database.EDatabaseSection.All);
                     Loader.Hide();
                 }
                 if (device.IsError)
@@ -976,11 +976,11 @@ namespace TelnoZo.GSMCommander
         /// </summary>
         private void AutoEventLoader_Tick(object sender, System.EventArgs e)
         {
-            if (device == null || device.Mode != EMode.oeOnline)
+            if (device == null || device.Mode != EMode.Online)
                 return;
             ArrayList ar = new ArrayList();
             Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[16]);
-            device.Events_Get(ref ar);
+            device.Events_Get(out ar);
             Loader.Hide();
             device.Database.SynchronizeEvents(ar);
             DatabaseHandler.Save(device.Database);

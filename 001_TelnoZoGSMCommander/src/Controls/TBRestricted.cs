@@ -165,4 +165,43 @@ namespace TelnoZo.GSMCommander.Controls
 		}
         #endregion
     }
+
+	/// <summary>
+	/// TextBox pro telefonní číslo: nepovinné '+' a nejvýše PhoneSize číslic
+	/// </summary>
+	public class TBPhoneNumber : TBRestricted
+	{
+		/// <summary>
+		/// Maximální počet číslic
+		/// </summary>
+		protected int phoneSize = 12;
+
+		public override bool RestrictionCheck()
+		{
+			return System.Text.RegularExpressions.Regex.IsMatch(Text, "^\\+?[0-9]{0," + phoneSize + "}$");
+		}
+
+		/// <summary>
+		/// Maximální počet číslic
+		/// </summary>
+		public int PhoneSize
+		{
+			get { return phoneSize; }
+			set { phoneSize = value; }
+		}
+
+		public override string ErrorMessage
+		{
+			get
+			{
+				if(errorMessage == "")
+					return string.Format((string)Texts.Controls.TBPhoneNumberErrorMessage, phoneSize);
+				return base.ErrorMessage;
+			}
+			set
+			{
+				base.ErrorMessage = value;
+			}
+		}
+	}
 }

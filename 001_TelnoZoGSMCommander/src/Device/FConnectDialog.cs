@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using TelnoZo.GSMCommander.Localization.Texts;
+using Buttons = TelnoZo.GSMCommander.Localization.Texts.Buttons;
+using Texts = TelnoZo.GSMCommander.Localization.Texts;
 using TelnoZo.GSMCommander.Device.Database;
 
 namespace TelnoZo.GSMCommander.Device
@@ -57,17 +58,17 @@ namespace TelnoZo.GSMCommander.Device
 
         public override void Localize(bool localizeChildren)
         {
-            this.Text = FGSMCommander.FConnectDialog.Title;
-            labPort.Text = FGSMCommander.FConnectDialog.labPort;
-            rbOffline.Text = FGSMCommander.FConnectDialog.rbOffline;
-            rbOnline.Text = FGSMCommander.FConnectDialog.rbOnline;
+            this.Text = Texts.FGSMCommander.FConnectDialog.Title;
+            labPort.Text = Texts.FGSMCommander.FConnectDialog.labPort;
+            rbOffline.Text = Texts.FGSMCommander.FConnectDialog.rbOffline;
+            rbOnline.Text = Texts.FGSMCommander.FConnectDialog.rbOnline;
             butConnect.Text = Buttons.butOK;
             butCancel.Text = Buttons.butCancel;
             labDB.Text = DatabaseHandler.DB_Filename + "." + DatabaseHandler.Ext;
-            ttBase.SetToolTip(rbOnline, FGSMCommander.FConnectDialog.ToolTips.ttOnline);
-            ttBase.SetToolTip(rbOffline, FGSMCommander.FConnectDialog.ToolTips.ttOffline);
-            ttBase.SetToolTip(cbCOM, FGSMCommander.FConnectDialog.ToolTips.ttPort);
-            ttBase.SetToolTip(labDB, FGSMCommander.FConnectDialog.ToolTips.ttDB);
+            ttBase.SetToolTip(rbOnline, Texts.FGSMCommander.FConnectDialog.ToolTips.ttOnline);
+            ttBase.SetToolTip(rbOffline, Texts.FGSMCommander.FConnectDialog.ToolTips.ttOffline);
+            ttBase.SetToolTip(cbCOM, Texts.FGSMCommander.FConnectDialog.ToolTips.ttPort);
+            ttBase.SetToolTip(labDB, Texts.FGSMCommander.FConnectDialog.ToolTips.ttDB);
             base.Localize(localizeChildren);
         } // Localize
 

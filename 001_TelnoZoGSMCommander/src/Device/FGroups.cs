@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using TelnoZo.GSMCommander;
-using TelnoZo.GSMCommander.Localization.Texts;
 
 namespace TelnoZo.GSMCommander.Device
 {

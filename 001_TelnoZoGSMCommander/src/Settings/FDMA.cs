@@ -168,7 +168,7 @@ namespace TelnoZo.GSMCommander.Settings
 			byte[] b = new byte[128];
 			try 
 			{
-				device.RawData_Get((int)nudAdrR.Value, 128, ref b);
+				device.RawData_Get((int)nudAdrR.Value, 128, out b);
 			
 				tbMemory.Clear();
 				

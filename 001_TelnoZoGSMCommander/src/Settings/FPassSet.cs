@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 using TelnoZo.GSMCommCore;
 using TelnoZo.GSMCommCore.Device;
-using TelnoZo.GSMCommCore.Device.Base;
-using TelnoZo.GSMCommCore.Device.Base.Infos;
-using TelnoZo.GSMCommCore.Device.Descriptions;
 using TelnoZo.GSMCommCore.Protocol;
-using TelnoZo.GSMCommCore.Protocol.Types;
 
 namespace TelnoZo.GSMCommander.Settings
 {
@@ -43,7 +39,7 @@ namespace TelnoZo.GSMCommander.Settings
 			InitializeComponent();
 			// Replaces the designer placeholder texts, so it must run after InitializeComponent.
 			Localize(false);
-			int error = device.Pass_Get(ref oldPass);
+			int error = device.Pass_Get(out oldPass);
 			initOK = !Errors.IsError(error);
 		}
 	
@@ -211,7 +207,7 @@ namespace TelnoZo.GSMCommander.Settings
 				if (oldPass == tbOldPass.Text.ToUpper()) {
 					device.Pass_Set(tbNewPass1.Text);
 					OperationDone();
-					AddAppEvent(AppEventID.PasswordChanged);
+					AddAppEvent(Memory.Events.AppEventList.APP_PASS_CHANGED);
 					DialogResult = DialogResult.OK;
 				} else {
 					MessageBox.Show(this, Localization.Texts.UCDeviceSettings.FPassSet.msgBoxWrong, Localization.Texts.UCDeviceSettings.FPassSet.msgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);

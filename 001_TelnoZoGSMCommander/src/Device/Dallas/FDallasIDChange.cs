@@ -344,7 +344,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas {
             byte[] ID;
             // SynchronizingObject is this form, so this runs on the UI thread. It keeps the
             // current index and name and replaces only the ID.
-            if(device != null && device.Mode == EMode.Command && device.DallasRead_GetChip(out ID) > 0) {
+            if(device != null && device.Mode == EMode.Online && device.DallasRead_GetChip(out ID) > 0) {
                 ChipItemData = new DallasChipItem(Convert.ToInt32(tbIndex.Text), ID, tbName.Text);
                 // Re-arms reading so the next 2 s tick can pick up another chip.
                 device.DallasRead_Enable();
@@ -355,7 +355,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas {
         /// Activate feature for reading dallas chip IDs
         /// </summary>
         public void ActivateReadingFeature() {
-            if(device != null && device.Mode == EMode.Command) {
+            if(device != null && device.Mode == EMode.Online) {
                 int ret = device.DallasRead_Enable();
                 if(Errors.IsError(ret))
                     OperationDone();

@@ -7,7 +7,6 @@ using TelnoZo.GSMCommander.Localization;
 using TelnoZo.GSMCommander.Settings;
 using TelnoZo.GSMCommCore.Device;
 using TelnoZo.GSMCommCore.Protocol;
-using TelnoZo.GSMCommCore.Protocol.Commands;
 
 namespace TelnoZo.GSMCommander.Device.Dallas
 {
@@ -235,7 +234,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 				{
 					// The chip is written to the device first; the database is synchronized only
 					// while the device is online.
-					this.Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)Operation.DALLAS_CHIP_SET]);
+					this.Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.DallasItem_Save]);
 					this.Device.DallasChip_Set(item.Index, item);
 					
 					// when working with device, then save changes made in database
@@ -278,8 +277,8 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 
 			// chips is replaced through the out parameter, so the list created above is not what
 			// gets read.
-			Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)Operation.DALLAS_CHIPS_GET]);
-			this.Device.DallasList_Get(out chips);
+			Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.DallasList_Load]);
+			this.Device.DallasList_Get(ref chips);
 
 			// when working with device, then save changes made in database
 			if (device.IsOnline) {

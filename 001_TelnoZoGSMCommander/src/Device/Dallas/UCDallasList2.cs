@@ -616,11 +616,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 			else if (selectedDG == 1 && dgPenChips.CurrentRowIndex >= 0 && dgPenChips.CurrentRowIndex < dv2.Count) index = (int)dv2[dgPenChips.CurrentRowIndex][0];
 			if (index < 0) return;
 			
-			FDallasIDChange form;
-			if (this.device != null && this.device.Mode == EMode.Supervisor)
-				form = new FDallasIDChange();
-			else
-				form = new FDallasIDChange();
+			FDallasIDChange form = new FDallasIDChange();
 			// Starts from the database copy of the chip; if that is null the form keeps its own
 			// default data.
 			if(device.Database.DallasChips[index] != null) form.ChipItemData = device.Database.DallasChips[index];

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using TelnoZo.GSMCommCore.Device.Database;
-using TelnoZo.GSMCommander.Localization.Texts;
+using Buttons = TelnoZo.GSMCommander.Localization.Texts.Buttons;
 using Texts = TelnoZo.GSMCommander.Localization.Texts;
 
 namespace TelnoZo.GSMCommander.Device.Database
@@ -82,7 +82,7 @@ namespace TelnoZo.GSMCommander.Device.Database
 				EDatabaseSection result = 0;
 				if (chbCalendar.Checked) result |= EDatabaseSection.Calendar;
 				if (chbDallasChips.Checked) result |= EDatabaseSection.DallasChips;
-				if (chbGroupNames.Checked) result |= EDatabaseSection.GroupNames;
+				if (chbGroupNames.Checked) result |= EDatabaseSection.GroupLabels;
 				if (chbPhoneItems.Checked) result |= EDatabaseSection.PhoneItems;
 				if (chbEventList.Checked) result |= EDatabaseSection.EventList;
 				return result;
@@ -91,7 +91,7 @@ namespace TelnoZo.GSMCommander.Device.Database
 			{
 				chbCalendar.Checked = (EDatabaseSection.Calendar & value) > 0;
 				chbDallasChips.Checked = (EDatabaseSection.DallasChips & value) > 0;
-				chbGroupNames.Checked = (EDatabaseSection.GroupNames & value) > 0;
+				chbGroupNames.Checked = (EDatabaseSection.GroupLabels & value) > 0;
 				chbPhoneItems.Checked = (EDatabaseSection.PhoneItems & value) > 0;
 				chbEventList.Checked = (EDatabaseSection.EventList & value) > 0;
 			}

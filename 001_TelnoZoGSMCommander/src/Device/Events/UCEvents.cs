@@ -8,10 +8,8 @@ using TelnoZo.GSMCommander.Localization;
 using TelnoZo.GSMCommander.Device;
 using TelnoZo.GSMCommander.Device.Database;
 using TelnoZo.GSMCommander.Controls;
-using TelnoZo.GSMCommander.Utils;
 using TelnoZo.GSMCommCore;
 using TelnoZo.GSMCommCore.Device;
-using TelnoZo.GSMCommCore.Data;
 using TelnoZo.GSMCommCore.Protocol;
 
 namespace TelnoZo.GSMCommander.Device.Events
@@ -321,9 +319,9 @@ namespace TelnoZo.GSMCommander.Device.Events
 			// in it.
 			eventDataCollection					= new ArrayList();
 
-            Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[Device.Progress.EventsAll]);
+            Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
 			// The list is passed by ref, and the stored events are added to it or it is replaced.
-			device.database.Events_Get(ref eventDataCollection);
+			device.database.Events_Get(out eventDataCollection);
 			Loader.Hide();
 
 			loadedEventsCount					= eventDataCollection.Count;
@@ -349,10 +347,10 @@ namespace TelnoZo.GSMCommander.Device.Events
 					Texts.FGSMCommander.EventOverflowDialog.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning)
 					== DialogResult.No) return;
 
-            Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[Device.Progress.EventsAll]);
+            Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
 			// The same collection that LoadEvents filled is handed in by ref, and the grid is then
 			// rebuilt from whatever it holds afterwards.
-			device.Events_Get(ref eventDataCollection);
+			device.Events_Get(out eventDataCollection);
 			Loader.Hide();
 
 			//Save new data to the device database

@@ -1495,7 +1495,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 
 			if ( device.IsError == false)
 			{
-				if ( device.IsOpen)
+				if ( device.IsOnline)
 				{
 					device.Database.DeletePhones( ((PhoneDataItem)phoneDataCollection[index]).Position);
 				}
@@ -1543,7 +1543,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 					// The device is always written. The local database is written only while the
 					// device is open.
 					this.Device.PermissionsData_Set( rec.Position, rec.Permissions);
-					if ( device.IsOpen)
+					if ( device.IsOnline)
 					{
 						device.database.PermissionsData_Set( rec.Position, rec.Permissions);
 					}
@@ -1575,7 +1575,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 					rec.Price1 = detailStored.Price1;
 					rec.Price2 = detailStored.Price2;
 					this.Device.CreditData_Set( rec.Position, rec.CreditRawData);
-					if ( device.IsOpen)
+					if ( device.IsOnline)
 					{
 						device.database.CreditData_Set( rec.Position, rec.CreditRawData);
 					}
@@ -1604,7 +1604,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 					// like any date.
 					rec.Validity = detailStored.Validity;
 					this.Device.Validity_Set( rec.Position, rec.ValidityRawData);
-					if ( device.IsOpen)
+					if ( device.IsOnline)
 					{
 						device.database.Validity_Set( rec.Position, rec.ValidityRawData);
 					}

@@ -1673,7 +1673,7 @@ namespace TelnoZo.GSMCommander.Device.Settings
       this.device.DeviceSettings_Set(this.Settings);
       Loader.Hide();
       OperationDone();
-      AddAppEvent(EventType.SettingsChanger);
+      AddAppEvent(Memory.Events.AppEventList.APP_DEVSETTINGS_CHANGED);
     }
     #endregion
 

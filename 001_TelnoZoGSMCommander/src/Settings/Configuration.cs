@@ -53,6 +53,8 @@ namespace TelnoZo.GSMCommander.Settings
 			Set(GSMConfigurationItems.App.Database.Format, "BIN");
 			Set(GSMConfigurationItems.App.Window.PositionX, 0);
 			Set(GSMConfigurationItems.App.Window.PositionY, 0);
+			Set(GSMConfigurationItems.App.Window.Width, 800);
+			Set(GSMConfigurationItems.App.Window.Height, 600);
 		}
 
 

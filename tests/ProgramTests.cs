@@ -1,4 +1,7 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
+using TelnoZo.GSMCommander;
 using TelnoZo.GSMCommander.Controls;
 using TelnoZo.GSMCommander.Device;
 using TelnoZo.GSMCommander.Device.Calendar;
@@ -49,6 +52,43 @@ namespace TelnoZo.Tests
 				device.Calendar_Get(out back);
 				Assert.Equal(known.Data, back.Data);
 				Assert.Equal(known.Data, device.Database.Calendar);
+			}
+			finally { device.Disconnect(); }
+		}
+	
+		[Fact]
+		public void MainWindowIsBuiltWithItsMenusAndDisconnected()
+		{
+			using (FGSMCommander main = new FGSMCommander())
+			{
+				Assert.Equal(2, main.Menu.MenuItems.Count);
+				Assert.True(main.Menu.MenuItems[1].MenuItems.Count >= 8);
+				StatusBarPanel device = (StatusBarPanel)typeof(FGSMCommander).GetField("sbpDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+				Assert.Equal((string)TelnoZo.GSMCommander.Localization.Texts.FGSMCommander.StatusBar.Device.sbDisconnected, device.Text);
+			}
+		}
+
+		[Fact]
+		public void EachTabOpensOnTheStandInAsTheProgramOpensIt()
+		{
+			GSMDevice device = DeviceJobsTests.Connect();
+			try
+			{
+				using (Form owner = new Form())
+				{
+					FLoader loader = new FLoader(owner);
+					foreach (Type tab in new[] { typeof(TelnoZo.GSMCommander.Device.PhoneNumbers.UCPhoneList), typeof(TelnoZo.GSMCommander.Device.Events.UCEvents),
+						typeof(UCCalendar), typeof(TelnoZo.GSMCommander.Device.Dallas.UCDallasList2), typeof(TelnoZo.GSMCommander.Device.Settings.UCDeviceSettings) })
+					{
+						using (UCBaseControl control = (UCBaseControl)Activator.CreateInstance(tab, new object[] { device, loader }))
+						{
+							control.Populate();
+							Assert.False(device.IsError, tab.Name);
+							Assert.False(string.IsNullOrEmpty(control.Title), tab.Name);
+						}
+					}
+				}
+				Assert.Equal("+420601234567", device.Database.PhoneItems[0].PhoneNumber);
 			}
 			finally { device.Disconnect(); }
 		}

@@ -43,5 +43,13 @@ namespace TelnoZo.GSMCommander.Localization
 				return "<<translation error>>";
 			}
 		}
+
+		/// <summary>
+		/// Translated string in the active language, so the text shows where an object is expected
+		/// </summary>
+		public override string ToString()
+		{
+			return this;
+		}
 	}
 }

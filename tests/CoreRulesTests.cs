@@ -96,6 +96,16 @@ namespace TelnoZo.Tests
 		}
 
 		[Fact]
+		public void AnApplicationEventIsStoredInANewDatabase()
+		{
+			GSMDeviceDatabase db = new GSMDeviceDatabase();
+			Assert.Equal(0, db.Events_AddAppEvent(new AppEvent(System.DateTime.Now, 1100, TelnoZo.GSMCommCore.Device.EMode.Online)));
+			ArrayList events;
+			Assert.Equal(0, db.Events_Get(out events));
+			Assert.Equal(1100, ((AppEvent)events[0]).AppID);
+		}
+
+		[Fact]
 		public void DuplicatesAreFoundInOtherSlotsOnly()
 		{
 			GSMDeviceDatabase db = new GSMDeviceDatabase();

@@ -1,11 +1,15 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using TelnoZo.GSMCommander;
 using TelnoZo.GSMCommander.Controls;
 using TelnoZo.GSMCommander.Device;
 using TelnoZo.GSMCommander.Device.Calendar;
+using TelnoZo.GSMCommander.Device.Database;
 using TelnoZo.GSMCommCore.Device;
+using TelnoZo.GSMCommCore.Device.Database;
 using TelnoZo.GSMCommCore.Protocol;
 using Xunit;
 
@@ -91,6 +95,47 @@ namespace TelnoZo.Tests
 				Assert.Equal("+420601234567", device.Database.PhoneItems[0].PhoneNumber);
 			}
 			finally { device.Disconnect(); }
+		}
+	
+		[Fact]
+		public void OnlineExportReadsTheUnitIntoTheDatabaseAndWritesIt()
+		{
+			GSMDevice device = DeviceJobsTests.Connect();
+			try
+			{
+				device.RawData_Set(16384 + 2047 * 8, new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0x68, 0x3F, 0x58 });
+				device.RawData_Set(10434, new byte[] { 0xFE, 0x07 });
+				device.RawData_Set(10408, new byte[] { 0xFF, 0x07 });
+				Assert.Equal(1, device.Device_Fill_DB(EDatabaseSection.All));
+				Assert.Single(device.Database.EventList);
+
+				string path = Path.Combine(Path.GetTempPath(), "export-test.bdb");
+				Assert.Equal(1, DatabaseHandler.Save(device.Database, path, DatabaseHandler.DatabaseMode.Binary));
+				GSMDeviceDatabase back;
+				Assert.Equal(1, DatabaseHandler.Load(out back, path, DatabaseHandler.DatabaseMode.Binary));
+				Assert.Equal("+420601234567", back.PhoneItems[0].PhoneNumber);
+				Assert.IsType<TimeStampEvent>(back.EventList[0]);
+			}
+			finally { device.Disconnect(); }
+		}
+
+		[Fact]
+		public void EventsExportWritesTheFilteredViewInItsOrder()
+		{
+			DataTable table = new DataTable();
+			foreach (string column in new[] { "Index", "RTC", "Number", "Name", "EventID", "EventCaption" })
+				table.Columns.Add(column, column == "Index" ? typeof(int) : typeof(string));
+			table.Rows.Add(1, "a", "601", "", "10", "x");
+			table.Rows.Add(2, "b", "602", "", "30", "y");
+			table.Rows.Add(3, "c", "603", "", "10", "z");
+			DataView view = new DataView(table, "EventID = '10'", "Index DESC", DataViewRowState.CurrentRows);
+
+			string path = Path.Combine(Path.GetTempPath(), "events-test.csv");
+			XSVHandler.SaveEvents(path, EFileFormat.CSV, view);
+			string[] lines = File.ReadAllLines(path);
+			Assert.Equal(3, lines.Length);
+			Assert.StartsWith("3;c;603;", lines[1]);
+			Assert.StartsWith("1;a;601;", lines[2]);
 		}
 	}
 }

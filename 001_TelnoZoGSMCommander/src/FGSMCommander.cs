@@ -465,7 +465,7 @@ namespace TelnoZo.GSMCommander
         /// </summary>
         private void CloseAllTabs()
         {
-            foreach (TabPage tp in this.tcContent.TabPages)
+            foreach (TabPage tp in new ArrayList(this.tcContent.TabPages))
                 if (tp.Controls.Count == 1)
                     ((UCBaseControl)tp.Controls[0]).Close();
         }

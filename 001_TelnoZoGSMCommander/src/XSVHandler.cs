@@ -104,9 +104,9 @@ namespace TelnoZo.GSMCommander
             {
                 sw.WriteLine(Texts.UCEvents.DGHeaders.dgvColIndex + d + Texts.UCEvents.DGHeaders.dgvColRTC + d + Texts.UCEvents.DGHeaders.dgvColNumber + d + Texts.UCEvents.DGHeaders.dgvColName + d + Texts.UCEvents.DGHeaders.dgvColEventID + d + Texts.UCEvents.DGHeaders.dgvColEventCaption);
 
-                // This walks dv.Table.Rows, so the view's sort and filter do not apply, and only
-                // columns 0 to 5 are written.
-                foreach (DataRow dr in dv.Table.Rows)
+                // The rows are written as the view shows them, sorted and filtered; only columns 0
+                // to 5 are written.
+                foreach (DataRowView dr in dv)
                 {
                     // {6} is the delimiter, placed after every field including the last.
                     sw.WriteLine(String.Format("{0}{6}{1}{6}{2}{6}{3}{6}{4}{6}{5}{6}", dr[0].ToString(), dr[1].ToString(), dr[2].ToString(), dr[3].ToString(), dr[4].ToString(), dr[5].ToString(), d));

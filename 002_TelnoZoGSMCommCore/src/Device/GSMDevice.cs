@@ -836,8 +836,7 @@ namespace TelnoZo.GSMCommCore.Device
 
         /// <summary>
         /// Sections are bit flags and are processed in a fixed order. The first failure stops the
-        /// method, and sections already filled stay in the database. The event section calls the
-        /// database and not the device.
+        /// method, and sections already filled stay in the database.
         /// </summary>
         public int Device_Fill_DB(Db.EDatabaseSection items)
         {
@@ -867,8 +866,9 @@ namespace TelnoZo.GSMCommCore.Device
             if ((items & Db.EDatabaseSection.EventList) != 0)
             {
                 System.Collections.ArrayList outList;
-                error = database.Events_Get(out outList);
+                error = Events_Get(out outList);
                 if (Errors.IsError(error)) return SyncError(error);
+                database.SynchronizeEvents(outList);
             }
 
             return 1;

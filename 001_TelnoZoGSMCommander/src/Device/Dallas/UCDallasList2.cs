@@ -487,6 +487,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 
 			FDallasIDChange fr = new FDallasIDChange(this.device, this.loader);
 			fr.ChipItemData = new DallasChipItem(index);
+			fr.ActivateReadingFeature();
 
 			if (fr.ShowDialog(this) == DialogResult.OK)
 			{

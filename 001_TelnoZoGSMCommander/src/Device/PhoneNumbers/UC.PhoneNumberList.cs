@@ -1594,7 +1594,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 		private void Validity_ApplyForAll( int group)
 		{
 			PhoneDataItem detailStored = this.DetailedData;
-			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOpereationCaption[11]);
+			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOpereationCaption[15]);
 			foreach ( PhoneDataItem rec in phoneDataCollection)
 			{
 				// выполнение только для данной группы

@@ -196,8 +196,10 @@ namespace TelnoZo.GSMCommCore.Device.Database
         /// <returns>Positive number - operation success. Negative - error occured. <see cref="TelnoZo.GSMCommCore.Protocol.Errors"/></returns>
         public int Events_AddAppEvent(AppEvent ev)
         {
-            // Throws if no events were synchronized or cleared before, because eventList starts as
-            // null.
+            if (eventList == null)
+            {
+                eventList = new ArrayList();
+            }
             eventList.Add(ev);
             return 0;
         }

@@ -5,12 +5,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 exe=001_TelnoZoGSMCommander/bin/Release/net48/TelnoZoGSMCommander.exe
 [ -f "$exe" ] || dotnet build TelnoZoGSMCommander.sln -c Release -nologo -v q
-if [ -z "${DISPLAY:-}" ]; then
-  export DISPLAY=:99
-  xdpyinfo >/dev/null 2>&1 || { Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp -noreset >/dev/null 2>&1 & }
-  for i in $(seq 50); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.2; done
-  echo "display $DISPLAY (screenshot: import -display $DISPLAY -window root shot.png)"
-fi
+. stubs/display.sh
+[ -z "${started_display:-}" ] || echo "display $DISPLAY (screenshot: import -display $DISPLAY -window root shot.png)"
 bash stubs/start-unit.sh run
 cd run
 LD_PRELOAD="$PWD/ptyshim.so" exec mono "../$exe"

@@ -138,6 +138,7 @@ namespace TelnoZo.Tests
 			}
 			Assert.Equal(8, got);
 			Assert.Equal("01A1B2C3D4000077", new DallasChipItem(0, id, "").ChipID);
+			Assert.Equal(0, device.DallasRead_GetChip(out id));
 		}
 
 		[Fact]
@@ -173,6 +174,34 @@ namespace TelnoZo.Tests
 
 			Assert.Equal(0, device.Events_Get(out events));
 			Assert.Empty(events);
+		}
+
+		[Fact]
+		public void AFullOrOverwrittenRingIsReadWholeOldestFirst()
+		{
+			const int newest = 5000;
+			// Slot s holds the record written (s - newest - 1) mod 2048 records after the oldest,
+			// kept in its 2-second offset.
+			for (int block = 0; block < 128; block++)
+			{
+				byte[] data = new byte[128];
+				for (int r = 0; r < 16; r++)
+				{
+					int order = (block * 16 + r - newest - 1) & 2047;
+					Array.Copy(new byte[] { (byte)order, (byte)(order >> 8), 10, 0x06, 0x01, 0x23, 0x45, 0x67 }, 0, data, r * 8, 8);
+				}
+				device.RawData_Set(16384 + block * 128, data);
+			}
+			foreach (int unread in new[] { 2048, 2100 })
+			{
+				device.RawData_Set(10434, BitConverter.GetBytes((ushort)(newest - unread)));
+				device.RawData_Set(10408, BitConverter.GetBytes((ushort)newest));
+				ArrayList events;
+				Assert.Equal(2048, device.Events_Get(out events));
+				uint oldest = ((OrdinaryEvent)events[0]).Time;
+				for (int k = 0; k < 2048; k++)
+					Assert.Equal(oldest + 2 * k, ((OrdinaryEvent)events[k]).Time);
+			}
 		}
 
 		[Fact]

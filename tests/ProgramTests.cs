@@ -98,6 +98,19 @@ namespace TelnoZo.Tests
 		}
 	
 		[Fact]
+		public void PhoneTabPopulatesOnAnEmptyDatabase()
+		{
+			GSMDevice device = new GSMDevice();
+			device.Database_Init();
+			using (Form owner = new Form())
+			using (UCBaseControl tab = new TelnoZo.GSMCommander.Device.PhoneNumbers.UCPhoneList(device, new FLoader(owner)))
+			{
+				tab.Populate();
+				Assert.False(device.IsError);
+			}
+		}
+
+		[Fact]
 		public void OnlineExportReadsTheUnitIntoTheDatabaseAndWritesIt()
 		{
 			GSMDevice device = DeviceJobsTests.Connect();

@@ -899,9 +899,12 @@ namespace TelnoZo.GSMCommander
                 if (MessageBox.Show(FGSMCommander_Lng.ImportConfirmDialog.Message, FGSMCommander_Lng.ImportConfirmDialog.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     return;
                 // The imported file replaces the database in memory before anything is sent to the
-                // unit. In online mode it is then written to the unit in full.
-                DatabaseHandler.Load(out device.database, od.FileName, dbMode);
-                if (device.Mode == EMode.Online)
+                // unit. In online mode it is then written to the unit in full. A file that does not
+                // load leaves the database as it was and nothing is written.
+                TelnoZo.GSMCommCore.Device.Database.GSMDeviceDatabase imported;
+                device.SyncError(DatabaseHandler.Load(out imported, od.FileName, dbMode));
+                if (!device.IsError) device.database = imported;
+                if (!device.IsError && device.Mode == EMode.Online)
                 {
                     this.Loader.Show(0, 100, 0, "");
                     device.DB_Fill_Device(TelnoZo.GSMCommCore.Device.Database.EDatabaseSection.All);

@@ -104,7 +104,7 @@ namespace TelnoZo.GSMCommander.Settings
 			// 
 			this.tbOldPass.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
 			this.tbOldPass.Location = new System.Drawing.Point(136, 8);
-			this.tbOldPass.MaxLength = 8;
+			this.tbOldPass.MaxLength = 6;
 			this.tbOldPass.Name = "tbOldPass";
 			this.tbOldPass.PasswordChar = '*';
 			this.tbOldPass.Size = new System.Drawing.Size(104, 20);
@@ -115,7 +115,7 @@ namespace TelnoZo.GSMCommander.Settings
 			// 
 			this.tbNewPass1.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
 			this.tbNewPass1.Location = new System.Drawing.Point(136, 36);
-			this.tbNewPass1.MaxLength = 8;
+			this.tbNewPass1.MaxLength = 6;
 			this.tbNewPass1.Name = "tbNewPass1";
 			this.tbNewPass1.PasswordChar = '*';
 			this.tbNewPass1.Size = new System.Drawing.Size(104, 20);
@@ -126,7 +126,7 @@ namespace TelnoZo.GSMCommander.Settings
 			// 
 			this.tbNewPass2.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
 			this.tbNewPass2.Location = new System.Drawing.Point(136, 64);
-			this.tbNewPass2.MaxLength = 8;
+			this.tbNewPass2.MaxLength = 6;
 			this.tbNewPass2.Name = "tbNewPass2";
 			this.tbNewPass2.PasswordChar = '*';
 			this.tbNewPass2.Size = new System.Drawing.Size(104, 20);

@@ -495,11 +495,11 @@ namespace TelnoZo.GSMCommCore.Device
             ushort events_count = (ushort)(newFullIndex - oldFullIndex);
             if (events_count == 0)
                 return 0;
-            // More than 2048 unread records means the 2048-record ring has been overwritten, so
+            // 2048 or more unread records means the 2048-record ring is full or overwritten, so
             // reading starts just after the newest slot and covers the whole ring instead of
             // starting at the stale old pointer.
-            if (events_count > 2048)
-                lastIndex = (ushort)((newIndex + 1) & 2047);
+            if (events_count >= 2048)
+                lastIndex = newIndex;
             else
                 lastIndex = (ushort)(oldFullIndex & 2047);
 
@@ -517,7 +517,7 @@ namespace TelnoZo.GSMCommCore.Device
         /// <summary>
         /// Reads the records after lastIndex up to and including newIndex; when newIndex has
         /// wrapped below lastIndex it reads the tail of the ring first and then the start, so the
-        /// records stay in write order. Equal indexes read nothing.
+        /// records stay in write order. Equal indexes read the whole ring the same way, oldest first.
         /// </summary>
         private int Events_Get(ushort newIndex, ushort lastIndex, ref System.Collections.ArrayList events)
         {
@@ -528,7 +528,7 @@ namespace TelnoZo.GSMCommCore.Device
                 recCount = newIndex - lastIndex;
                 this.Events_Get((ushort)(lastIndex + 1), recCount, ref events);
             }
-            else if (newIndex < lastIndex)
+            else
             {
                 // Tail part: from lastIndex + 1 to slot 2047; for example lastIndex 2040 gives 7
                 // records.
@@ -821,6 +821,8 @@ namespace TelnoZo.GSMCommCore.Device
             int error = RawData_Get(10440, 8, out data);
             if (Errors.IsError(error)) return SyncError(error);
             if (data[0] == 255) return 0;
+            error = RawByte_Set(10440, 255);
+            if (Errors.IsError(error)) return SyncError(error);
             return data.Length;
         }
         #endregion

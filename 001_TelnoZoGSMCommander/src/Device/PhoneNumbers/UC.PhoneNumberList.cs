@@ -1323,7 +1323,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			// UpdateGroupList does around its own change.
 			ChangeBySystem = true;
 			// проверка существования записи
-			if ( dgPhones.CurrentRowIndex == -1)
+			if ( dgPhones.CurrentRowIndex < 0 || dgPhones.CurrentRowIndex >= dvPhones.Count)
 			{
 				// нет записи
 				DetailedData = new PhoneDataItem( 0);

@@ -174,6 +174,19 @@ namespace TelnoZo.Tests
 
 			Assert.Equal(0, device.Events_Get(out events));
 			Assert.Empty(events);
+
+			// The unit stops answering after the first read of 20 new records: the read fails and
+			// keeps them for the next one.
+			for (int k = 2; k < 22; k++)
+				device.RawData_Set(16384 + ((next + k) & 2047) * 8, new byte[] { 0x0F, 0x00, 10, 0x06, 0x01, 0x23, 0x45, 0x67 });
+			device.RawData_Set(10408, new byte[] { (byte)(next + 21), (byte)((next + 21) >> 8) });
+			GSMDevice.ProgressReportDelegate silence = (val, max, op) => device.DeviceAddress = 0;
+			device.ProgressReport += silence;
+			Assert.True(Errors.IsError(device.Events_Get(out events)));
+			device.ProgressReport -= silence;
+			device.DeviceAddress = 248;
+			Assert.Empty(events);
+			Assert.Equal(20, device.Events_Get(out events));
 		}
 
 		[Fact]
@@ -218,6 +231,17 @@ namespace TelnoZo.Tests
 			Assert.Equal(42, back.Alarm1WaitTime);
 			Assert.Equal(17, back.Re2SwTime);
 			Assert.Equal(set.SyncOnSMS, back.SyncOnSMS);
+
+			// Relay times and sync-on-SMS come first; when they fail, the unit answers again only
+			// at the first progress report.
+			GSMDevice.ProgressReportDelegate answer = (val, max, op) => device.DeviceAddress = 248;
+			device.ProgressReport += answer;
+			device.DeviceAddress = 0;
+			Assert.True(Errors.IsError(device.DeviceSettings_Get(ref back)));
+			device.DeviceAddress = 0;
+			Assert.True(Errors.IsError(device.DeviceSettings_Set(set)));
+			device.ProgressReport -= answer;
+			device.DeviceAddress = 248;
 
 			Assert.False(Errors.IsError(device.Pass_Set("4321")));
 			string pass;

@@ -505,8 +505,9 @@ namespace TelnoZo.GSMCommCore.Device
 
             this.Events_Get(newIndex, lastIndex, ref outEvents);
             // The old pointer is moved up to the new one only after the records are read, so the
-            // next call returns only records written since then; the result of this read is not
-            // checked before the pointer is moved.
+            // next call returns only records written since then. A failed read returns its error
+            // and no records, and leaves the pointer, so the records are read again next time.
+            if (this.IsError) { outEvents.Clear(); return this.error; }
             this.Events_UpdateOldIndex(newFullIndex);
 
             // naplnim i jmena k id eventu
@@ -1029,10 +1030,6 @@ namespace TelnoZo.GSMCommCore.Device
             return error;
         }
         
-        /// <summary>
-        /// The results of SwTimes_Get and SyncOnSMS_Get are not checked. Only the later reads can
-        /// end the method early.
-        /// </summary>
         public int DeviceSettings_Get(ref Types.DeviceSettings dSet)
         {
             int numberOfItems = 6;
@@ -1042,10 +1039,12 @@ namespace TelnoZo.GSMCommCore.Device
             // synchronizace po smsce a reset cas
             byte re1;
             byte re2;
-            SwTimes_Get(out re1, out re2);
+            error = SwTimes_Get(out re1, out re2);
+            if (Errors.IsError(error)) return SyncError(error);
             byte[] outD;
             bool sosms;
-            SyncOnSMS_Get(out sosms);
+            error = SyncOnSMS_Get(out sosms);
+            if (Errors.IsError(error)) return SyncError(error);
 
             dSet.Re1SwTime = re1;
             dSet.Re2SwTime = re2;
@@ -1104,8 +1103,10 @@ namespace TelnoZo.GSMCommCore.Device
             int error = 0;
 
             // synchronizace po smsce a reset cas
-            SwTimes_Set(dSet.Re1SwTime, dSet.Re2SwTime);
-            SyncOnSMS_Set(dSet.SyncOnSMS);
+            error = SwTimes_Set(dSet.Re1SwTime, dSet.Re2SwTime);
+            if (Errors.IsError(error)) return SyncError(error);
+            error = SyncOnSMS_Set(dSet.SyncOnSMS);
+            if (Errors.IsError(error)) return SyncError(error);
             if (this.ProgressReport != null) this.ProgressReport(1, numberOfItems, EProgressingOperation.DeviceSettings_Save);
 
             // ostatni bitove nastaveni

@@ -8,6 +8,7 @@ using TelnoZo.GSMCommander.Controls;
 using TelnoZo.GSMCommander.Device;
 using TelnoZo.GSMCommander.Device.Calendar;
 using TelnoZo.GSMCommander.Device.Database;
+using TelnoZo.GSMCommander.Settings;
 using TelnoZo.GSMCommCore.Device;
 using TelnoZo.GSMCommCore.Device.Database;
 using TelnoZo.GSMCommCore.Protocol;
@@ -70,6 +71,11 @@ namespace TelnoZo.Tests
 				StatusBarPanel device = (StatusBarPanel)typeof(FGSMCommander).GetField("sbpDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
 				Assert.Equal((string)TelnoZo.GSMCommander.Localization.Texts.FGSMCommander.StatusBar.Device.sbDisconnected, device.Text);
 			}
+			using (FConnectDialog connect = new FConnectDialog())
+			{
+				connect.Port = 12;
+				Assert.Equal(0, connect.Port);
+			}
 		}
 
 		[Fact]
@@ -93,8 +99,88 @@ namespace TelnoZo.Tests
 					}
 				}
 				Assert.Equal("+420601234567", device.Database.PhoneItems[0].PhoneNumber);
+				Assert.Null(ProgressHandlers(device));
 			}
 			finally { device.Disconnect(); }
+		}
+
+		internal static object ProgressHandlers(GSMDevice device)
+		{
+			return typeof(GSMDevice).GetField("ProgressReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device);
+		}
+
+		static object Member(object owner, string name)
+		{
+			Type type = owner.GetType();
+			FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+			return field != null ? field.GetValue(owner) : type.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		static void Call(object owner, string method, params object[] args)
+		{
+			owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
+		[Fact]
+		public void PasswordDialogTakesPrintableAsciiOnlyAndAFailedWriteIsNoSuccess()
+		{
+			GSMDevice device = DeviceJobsTests.Connect();
+			try
+			{
+				device.Pass_Set("123456");
+				using (Form owner = new Form())
+				using (FPassSet dialog = new FPassSet(device, new FLoader(owner)))
+				{
+					((TextBox)Member(dialog, "tbNewPass1")).Text = "\u0141ABCDE";
+					Assert.False((bool)Member(dialog, "PassValid"));
+
+					((TextBox)Member(dialog, "tbOldPass")).Text = "123456";
+					((TextBox)Member(dialog, "tbNewPass1")).Text = ((TextBox)Member(dialog, "tbNewPass2")).Text = "ABCDEF";
+					device.DeviceAddress = 0;
+					Call(dialog, "butSave_Click", null, EventArgs.Empty);
+					device.DeviceAddress = 248;
+					Assert.True(device.IsError);
+					Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+				}
+				Assert.Null(ProgressHandlers(device));
+			}
+			finally { device.Disconnect(); }
+		}
+
+		public class SettingsHolder { public XMLHashtable Table = new XMLHashtable(); public string After = ""; }
+
+		[Fact]
+		public void SettingsTableReadsItsWholeElementEmptyOrNot()
+		{
+			System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(SettingsHolder));
+			foreach (int count in new[] { 0, 2 })
+			{
+				SettingsHolder holder = new SettingsHolder { After = "tail" };
+				for (int i = 0; i < count; i++) holder.Table["key" + i] = "value" + i;
+				StringWriter xml = new StringWriter();
+				serializer.Serialize(xml, holder);
+				SettingsHolder back = (SettingsHolder)serializer.Deserialize(new StringReader(xml.ToString()));
+				Assert.Equal(count, back.Table.Count);
+				Assert.Equal("tail", back.After);
+			}
+		}
+
+		[Fact]
+		public void CreditForAllWithAnEmptyCreditBoxChangesNothing()
+		{
+			GSMDevice device = new GSMDevice();
+			device.Database_Init();
+			PhoneDataItem phone = new PhoneDataItem(0, "+420601234567");
+			phone.Credit = 5;
+			device.Database.SynchronizePhones(phone);
+			using (Form owner = new Form())
+			using (UCBaseControl tab = new TelnoZo.GSMCommander.Device.PhoneNumbers.UCPhoneList(device, new FLoader(owner)))
+			{
+				tab.Populate();
+				((TextBox)Member(tab, "tbCredit")).Text = "";
+				Call(tab, "Credit_ApplyForAll", -1);
+			}
+			Assert.Equal(5, device.Database.PhoneItems[0].Credit);
 		}
 	
 		[Fact]

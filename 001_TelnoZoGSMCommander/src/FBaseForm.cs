@@ -63,6 +63,8 @@ namespace TelnoZo.GSMCommander
 				{
 					this.components.Dispose();
 				}
+				if (this.device != null)
+					this.device.ProgressReport -= new GSMDevice.ProgressReportDelegate(this.ProgressReport);
 			}
 			
 			base.Dispose( disposing );

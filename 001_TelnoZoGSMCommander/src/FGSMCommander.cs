@@ -711,6 +711,7 @@ namespace TelnoZo.GSMCommander
             catch (TargetInvocationException t_ex)
             {
                 MessageBox.Show("Ex.Message: " + t_ex.Message + "\n\nEx.StackTrace: " + t_ex.StackTrace + "\n\nEx.InnerException.Message: " + t_ex.InnerException.Message + "\n\nEx.InnerException.StackTrace:" + t_ex.InnerException.StackTrace);
+                return null;
             }
             c.TabClosing += new UCBaseControl.TabCloseEvent(Control_Closing);
             c.DeviceOperationDone += new UCBaseControl.DeviceOperationDoneEvent(this.DeviceOperationResult);
@@ -981,6 +982,9 @@ namespace TelnoZo.GSMCommander
         {
             if (device == null || device.Mode != EMode.Online)
                 return;
+            // The timer is stopped while the events load, since the progress reports pump messages
+            // and a tick must not start a second load; it runs again as the settings say.
+            AutoEventLoader.Enabled = false;
             ArrayList ar = new ArrayList();
             Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[16]);
             device.Events_Get(out ar);
@@ -994,6 +998,7 @@ namespace TelnoZo.GSMCommander
                         ((Device.Events.UCEvents)tp.Controls[0]).LoadEvents();
                     }
                     catch { }
+            AutoEventLoader.Enabled = Configuration.GetBool(GSMConfigurationItems.App.AutoEvLoading.Enabled);
 
         }
 

@@ -84,6 +84,8 @@ namespace TelnoZo.GSMCommander
             {
                 components.Dispose();
             }
+            if (disposing && device != null)
+                device.ProgressReport -= new GSMDevice.ProgressReportDelegate(ProgressReport);
             base.Dispose(disposing);
         }
         #endregion

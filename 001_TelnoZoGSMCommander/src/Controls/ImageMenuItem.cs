@@ -87,8 +87,8 @@ namespace TelnoZo.GSMCommander.Controls {
                 
                 if (Cursor != null) e.Graphics.DrawImage(Cursor, e.Bounds.Left+1, e.Bounds.Top+1);
                 else {
-                    e.Graphics.FillRectangle(new SolidBrush(Color.LightGray), e.Bounds.Left + 1, e.Bounds.Top + 1, e.Bounds.Width - 2, e.Bounds.Height - 2);
-                    e.Graphics.DrawRectangle(new Pen(Color.Silver), e.Bounds.Left + 1, e.Bounds.Top + 1, e.Bounds.Width - 2, e.Bounds.Height - 2);
+                    e.Graphics.FillRectangle(Brushes.LightGray, e.Bounds.Left + 1, e.Bounds.Top + 1, e.Bounds.Width - 2, e.Bounds.Height - 2);
+                    e.Graphics.DrawRectangle(Pens.Silver, e.Bounds.Left + 1, e.Bounds.Top + 1, e.Bounds.Width - 2, e.Bounds.Height - 2);
                 }
             }
             else e.DrawBackground();
@@ -108,10 +108,11 @@ namespace TelnoZo.GSMCommander.Controls {
 
             //Text menu a oddělovač
             if (Text != "-") {
-                e.Graphics.DrawString(Text, Font, new SolidBrush(backColor), e.Bounds.Left+25, e.Bounds.Top+4);
+                using (SolidBrush textBrush = new SolidBrush(backColor))
+                    e.Graphics.DrawString(Text, Font, textBrush, e.Bounds.Left+25, e.Bounds.Top+4);
             }
             else {
-                e.Graphics.DrawLine(new Pen(SystemColors.ControlDark, 1), e.Bounds.Left+25, e.Bounds.Top+3, e.Bounds.Right, e.Bounds.Top+3);
+                e.Graphics.DrawLine(SystemPens.ControlDark, e.Bounds.Left+25, e.Bounds.Top+3, e.Bounds.Right, e.Bounds.Top+3);
             }
         }
     }

@@ -83,7 +83,7 @@ public int Port
 	}
 	set 
 	{
-		if (value >= 1 && value <= 16 ) cbCOM.SelectedIndex = value -1;
+		if (value >= 1 && value <= cbCOM.Items.Count ) cbCOM.SelectedIndex = value -1;
 	}
 }
 

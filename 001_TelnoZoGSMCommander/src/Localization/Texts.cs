@@ -1294,7 +1294,7 @@ namespace TelnoZo.GSMCommander.Localization
                 public static readonly LocalizedText SET_REx_OFF_OK = new LocalizedText(new string[] { "výstup {0} nastaven pomocí SMS na OFF", "output {0} set to OFF via SMS", "izlaz {0} nastavljen pomoću SMS na OFF" });
                 public static readonly LocalizedText SET_REx_ON_OK = new LocalizedText(new string[] { "výstup {0} nastaven pomocí SMS na ON", "output {0} set to ON via SMS", "izlaz {0} nastavljen pomoću SMS na ON" });
                 public static readonly LocalizedText SET_REx_WRONG_TIME = new LocalizedText(new string[] { "výstup {0} pomocí SMS neaktivován - špatně zadaný čas", "output {0} not activated via SMS - entered time was wrong", "izlaz {0} neaktiviran pomoću SMS - pogrešno zadano vrijeme" });
-                public static readonly LocalizedText SET_REx_NO_CREDIT = new LocalizedText(new string[] { "výstup {0} pomocí SMS neaktivován - není kredit", "output {0} not activated via SMS - no permission", "izlaz {0} neaktiviran pomoću SMS - nedovoljan kredit" });
+                public static readonly LocalizedText SET_REx_NO_CREDIT = new LocalizedText(new string[] { "výstup {0} pomocí SMS neaktivován - není kredit", "output {0} not activated via SMS - no credit", "izlaz {0} neaktiviran pomoću SMS - nedovoljan kredit" });
                 public static readonly LocalizedText SET_REx_NO_CALENDAR = new LocalizedText(new string[] { "výstup {0} pomocí SMS neaktivován - mimo časovou zónu", "output {0} not activated via SMS - out of time zone", "izlaz {0} neaktiviran pomoću SMS - van vrijemenske zone" });
                 /// <summary>
                 /// {0} completes the command name, for example SETOUT1.

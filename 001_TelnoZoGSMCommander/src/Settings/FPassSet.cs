@@ -205,10 +205,13 @@ namespace TelnoZo.GSMCommander.Settings
 				// The typed old password is uppercased before comparing. If the stored value has
 				// lowercase letters, it never matches.
 				if (oldPass == tbOldPass.Text.ToUpper()) {
-					device.Pass_Set(tbNewPass1.Text);
+					// A failed write closes the dialog with Abort and no event; the caller shows the
+					// device error.
+					int error = device.Pass_Set(tbNewPass1.Text);
 					OperationDone();
-					AddAppEvent(Memory.Events.AppEventList.APP_PASS_CHANGED);
-					DialogResult = DialogResult.OK;
+					if (!Errors.IsError(error))
+						AddAppEvent(Memory.Events.AppEventList.APP_PASS_CHANGED);
+					DialogResult = Errors.IsError(error) ? DialogResult.Abort : DialogResult.OK;
 				} else {
 					MessageBox.Show(this, Localization.Texts.UCDeviceSettings.FPassSet.msgBoxWrong, Localization.Texts.UCDeviceSettings.FPassSet.msgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
@@ -252,7 +255,7 @@ namespace TelnoZo.GSMCommander.Settings
 				for (int i = 0; i < temp.Length; i ++) {
 					c = temp[i];
 					// Allowed codes are 32 to 126 inclusive.
-					if ((byte)c < 32 || (byte)c > 126) {
+					if (c < 32 || c > 126) {
 						result = false;
 					}
 				}

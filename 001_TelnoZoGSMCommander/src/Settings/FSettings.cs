@@ -485,6 +485,7 @@ namespace TelnoZo.GSMCommander.Settings
 			{
 				tbDBPath.Text = fb.SelectedPath;
 			}
+			fb.Dispose();
 		}
 
 		private void chbAutoEvLoading_CheckedChanged(object sender, System.EventArgs e)

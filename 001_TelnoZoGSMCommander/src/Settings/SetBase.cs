@@ -23,9 +23,12 @@ namespace TelnoZo.GSMCommander.Settings
 		public void ReadXml (XmlReader reader) 
 		{
 			reader.Read ();
+			reader.MoveToContent ();
+			// An empty table is written as <dictionary />, which has no end tag of its own.
+			bool empty = reader.IsEmptyElement;
 			reader.ReadStartElement ("dictionary");
 
-			while (reader.NodeType != XmlNodeType.EndElement) 
+			while (!empty && reader.NodeType != XmlNodeType.EndElement) 
 			{
 				reader.ReadStartElement ("item");
 				string key = reader.ReadElementString ("key");
@@ -36,6 +39,8 @@ namespace TelnoZo.GSMCommander.Settings
 				this.Add (key, val);
 			}
 
+			if (!empty) reader.ReadEndElement ();
+			// The wrapper's end tag is read too, so the members after this table are read in place.
 			reader.ReadEndElement ();
 		}
 

@@ -74,7 +74,8 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 		{
 			
 			// p selects the column and i the row, so the chip index is p*128+i; column 1, row 5 is
-			// chip 133.
+			// chip 133. All labels share one bold font.
+			Font boldFont = new Font(Control.DefaultFont, FontStyle.Bold);
 			for(int p=0; p<2; p++)
 			{
 				for(int i=0; i<128; i++)
@@ -88,7 +89,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 
 					// LABEL 
 					Label la = new Label();
-					la.Font = new Font(la.Font, FontStyle.Bold);
+					la.Font = boldFont;
 					// p*256/2 equals p*128, so the label shows the same index that the arrays use.
 					la.Text = ((p*256/2)+i).ToString()+".";
 					
@@ -247,6 +248,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 
 				OperationDone();
 			}
+			frm.Dispose();
 		}
 		#endregion
 		#region name change

@@ -506,6 +506,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 				Refresh_Grids();
 				AddAppEvent(1030);
 			}
+			fr.Dispose();
 		}
 
 		/// <summary>
@@ -586,10 +587,10 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 		private void dgChips_MouseDown(object sender, MouseEventArgs e)
 		{
 			// A second mouse down within the system double-click time counts as a double click and
-			// opens the editor. The timestamp is not reset then, so a third quick click opens it
-			// again.
+			// opens the editor. The timestamp is reset then, so a third quick click starts anew.
 			if (DateTime.Now < (gridMouseDownTime.AddMilliseconds(SystemInformation.DoubleClickTime)))
 			{
+				gridMouseDownTime = DateTime.MinValue;
 				EditChip(0);
 			}
 			else
@@ -602,6 +603,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 		{
 			if (DateTime.Now < (gridMouseDownTime.AddMilliseconds(SystemInformation.DoubleClickTime)))
 			{
+				gridMouseDownTime = DateTime.MinValue;
 				EditChip(1);
 			}
 			else
@@ -636,6 +638,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 				Refresh_Grids();
 				AddAppEvent(1032);
 			}
+			form.Dispose();
 		}
 
 		private void Refresh_Grids()

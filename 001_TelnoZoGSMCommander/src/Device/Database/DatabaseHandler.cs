@@ -174,7 +174,7 @@ namespace TelnoZo.GSMCommander.Device.Database
 			}
 			catch (SerializationException)
 			{
-				return -20;
+				return -24;
 			}
 			catch (Exception e) 
 			{
@@ -244,26 +244,29 @@ namespace TelnoZo.GSMCommander.Device.Database
 			if(data == null)
 				return -28;
 
+			// The data is serialized in memory first, so a failure leaves the existing file whole.
 			try
 			{
 				if(mode == DatabaseMode.Binary)
 				{
-					fs = File.Create(filename);
-
 					MemoryStream ms = new MemoryStream();
 
 					BinaryFormatter bf = new BinaryFormatter();
 					bf.Serialize(ms, data);
 
-                    ((MemoryStream) Crypt.Encrypt(ms)).WriteTo(fs);
+                    byte[] encrypted = ((MemoryStream) Crypt.Encrypt(ms)).ToArray();
+					fs = File.Create(filename);
+                    fs.Write(encrypted, 0, encrypted.Length);
 				}
 
 				if(mode == DatabaseMode.XML) 
 				{
-					fs = File.Create(filename);
+					MemoryStream ms = new MemoryStream();
 					XmlSerializer xmlSer = new XmlSerializer(typeof(GSMDeviceDatabase),	new Type[] 
                         { typeof(EventBase), typeof(OrdinaryEvent), typeof(TimeStampEvent), typeof(AppEvent) });
-					xmlSer.Serialize(fs, data);
+					xmlSer.Serialize(ms, data);
+					fs = File.Create(filename);
+					ms.WriteTo(fs);
 				}
 			}
 			catch(Exception e) 

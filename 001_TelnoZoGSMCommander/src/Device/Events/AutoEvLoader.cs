@@ -17,7 +17,7 @@ namespace TelnoZo.GSMCommander.Device.Events
 
         /// <summary>
         /// interval is in milliseconds. The timer starts disabled and runs only after Enabled is
-        /// set to true.
+        /// set to true. It fires once and is started again after each load, so loads never overlap.
         /// </summary>
         public AutoEvLoader(GSMDevice device, FLoader loader, int interval)
         {
@@ -26,6 +26,7 @@ namespace TelnoZo.GSMCommander.Device.Events
             this.device = device;
             this.timerLoad = new System.Timers.Timer(interval);
             timerLoad.Enabled = bfEnabled;
+            timerLoad.AutoReset = false;
             timerLoad.Elapsed += new System.Timers.ElapsedEventHandler(timerLoad_Elapsed);
         }
 
@@ -65,6 +66,7 @@ namespace TelnoZo.GSMCommander.Device.Events
             // The new events are merged into the database first, and then the whole database is
             // saved.
             DatabaseHandler.Save(device.Database);
+            timerLoad.Enabled = bfEnabled;
         }
     }
 }

@@ -1073,6 +1073,7 @@ namespace TelnoZo.GSMCommander.Device.Events
 				this.loadedEventsCount				= this.dvEvents.Count;
 				Localize(false);
 			}
+			f.Dispose();
 		}
 		#endregion
 		#region butExport_Click

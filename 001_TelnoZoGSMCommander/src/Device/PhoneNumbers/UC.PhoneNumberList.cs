@@ -1327,6 +1327,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			{
 				// нет записи
 				DetailedData = new PhoneDataItem( 0);
+				ChangeBySystem = false;
 				return;
 			}
 			// Column 0 of the view is Position. The view is sorted, so the grid row index is not
@@ -1335,6 +1336,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			int vectorIndex = this.GetIndexOf( phoneDataCollection, csvIndex);
 			if ( vectorIndex == -1)
 			{
+				ChangeBySystem = false;
 				return;
 			}
 			DetailedData = (PhoneDataItem)phoneDataCollection[vectorIndex];
@@ -1527,7 +1529,8 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 		private void Permissions_ApplyForAll( int group)
 		{
 			// The panel values are read once, so every matching record receives the same settings
-			// even while the loop runs.
+			// even while the loop runs. Invalid boxes are marked and nothing is applied.
+			if ( !ValidateControls()) return;
 			PhoneDataItem detailStored = DetailedData;
 			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOpereationCaption[11]);
 			foreach ( PhoneDataItem rec in phoneDataCollection)
@@ -1561,6 +1564,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 		/// </summary>
 		private void Credit_ApplyForAll( int group)
 		{
+			if ( !ValidateControls()) return;
 			PhoneDataItem detailStored = DetailedData;
 
 			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOpereationCaption[13]);
@@ -1593,6 +1597,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 		/// </summary>
 		private void Validity_ApplyForAll( int group)
 		{
+			if ( !ValidateControls()) return;
 			PhoneDataItem detailStored = this.DetailedData;
 			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOpereationCaption[15]);
 			foreach ( PhoneDataItem rec in phoneDataCollection)

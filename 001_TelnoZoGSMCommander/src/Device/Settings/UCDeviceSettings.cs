@@ -1737,6 +1737,7 @@ namespace TelnoZo.GSMCommander.Device.Settings
       // is called in either case.
       if (fmp.InitOK) fmp.ShowDialog();
       OperationDone();
+      fmp.Dispose();
     }
 
     private void butSyncTime_Click(object sender, EventArgs e)

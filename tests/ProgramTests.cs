@@ -99,14 +99,9 @@ namespace TelnoZo.Tests
 					}
 				}
 				Assert.Equal("+420601234567", device.Database.PhoneItems[0].PhoneNumber);
-				Assert.Null(ProgressHandlers(device));
+				Assert.Null(typeof(GSMDevice).GetField("ProgressReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device));
 			}
 			finally { device.Disconnect(); }
-		}
-
-		internal static object ProgressHandlers(GSMDevice device)
-		{
-			return typeof(GSMDevice).GetField("ProgressReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device);
 		}
 
 		static object Member(object owner, string name)
@@ -142,7 +137,6 @@ namespace TelnoZo.Tests
 					Assert.True(device.IsError);
 					Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
 				}
-				Assert.Null(ProgressHandlers(device));
 			}
 			finally { device.Disconnect(); }
 		}

@@ -55,11 +55,11 @@ namespace TelnoZo.GSMCommCore.Device
 			// Send message
 			//
 			// StartFrame: 
-			msgArray.Add((byte)0x01);
+			msgArray.Add(Datagram.DIR_PC_TO_SBM);
 			// Address:
-			msgArray.Add((byte)device);
+			msgArray.Add(device);
 			// Message Header
-			msgArray.Add((byte)0x02);
+			msgArray.Add(Datagram.COMM_READ_FROM_SBM);
 			// Message Length
 			if (length <= 1)
 			{
@@ -70,16 +70,16 @@ namespace TelnoZo.GSMCommCore.Device
 				msgArray.Add((byte)0x03);
 			}
 			// Read Address Low
-			msgArray.Add((byte)BasicFunctions.LO(address));
+			msgArray.Add(BasicFunctions.LO(address));
 			// Read Address High
-			msgArray.Add((byte)BasicFunctions.HI(address));
+			msgArray.Add(BasicFunctions.HI(address));
 			// Read Length
 			if (length > 1)
 			{
-				msgArray.Add((byte)length);
+				msgArray.Add(length);
 			}
 			// Message CRC
-			msgArray.Add((byte)BasicFunctions.CRC_XOR_Get(msgArray));
+			msgArray.Add(BasicFunctions.CRC_XOR_Get(msgArray));
 		}
 
 		private void Write_BuildMessage(ref ArrayList msgArray, byte device, int address, byte[] data)
@@ -88,21 +88,21 @@ namespace TelnoZo.GSMCommCore.Device
 			// Send message
 			//
 			// StartFrame: 
-			msgArray.Add((byte)0x01);
+			msgArray.Add(Datagram.DIR_PC_TO_SBM);
 			// Address:
-			msgArray.Add((byte)device);
+			msgArray.Add(device);
 			// Message Header
-			msgArray.Add((byte)0x06);
+			msgArray.Add(Datagram.COMM_WRITE_TO_SBM);
 			// Message Length
 			msgArray.Add((byte)(data.Length + 2));
 			// Write Address Low
-			msgArray.Add((byte)BasicFunctions.LO(address));
+			msgArray.Add(BasicFunctions.LO(address));
 			// Write Address High
-			msgArray.Add((byte)BasicFunctions.HI(address));
+			msgArray.Add(BasicFunctions.HI(address));
 			// Data
 			msgArray.AddRange(data);
 			// Message CRC
-			msgArray.Add((byte)BasicFunctions.CRC_XOR_Get(msgArray));
+			msgArray.Add(BasicFunctions.CRC_XOR_Get(msgArray));
 		}
 
 		private void Command_BuildMessage(ref ArrayList msgArray, byte device, int commandID, byte[] data)
@@ -111,21 +111,21 @@ namespace TelnoZo.GSMCommCore.Device
 			// Send message
 			//
 			// StartFrame: 
-			msgArray.Add((byte)0x01);
+			msgArray.Add(Datagram.DIR_PC_TO_SBM);
 			// Address:
-			msgArray.Add((byte)device);
+			msgArray.Add(device);
 			// Message Header
-			msgArray.Add((byte)0x04);
+			msgArray.Add(Datagram.COMM_COMMAND_TO_SBM);
 			// Message Length
 			msgArray.Add((byte)(data.Length + 2));
 			// Command ID Low
-			msgArray.Add((byte)BasicFunctions.LO(commandID));
+			msgArray.Add(BasicFunctions.LO(commandID));
 			// Command ID High
-			msgArray.Add((byte)BasicFunctions.HI(commandID));
+			msgArray.Add(BasicFunctions.HI(commandID));
 			// Data
 			msgArray.AddRange(data);
 			// Message CRC
-			msgArray.Add((byte)BasicFunctions.CRC_XOR_Get(msgArray));
+			msgArray.Add(BasicFunctions.CRC_XOR_Get(msgArray));
 		}
 
         private bool Read_CheckAndGetData(byte[] msg, out byte[] data)
@@ -140,7 +140,7 @@ namespace TelnoZo.GSMCommCore.Device
                     return false;
                 }
 
-                if (msg[0] != 0x02)
+                if (msg[0] != Datagram.DIR_SBM_TO_PC)
                 {
                     return false;
                 }
@@ -349,7 +349,7 @@ namespace TelnoZo.GSMCommCore.Device
 
                 if (i > timeout)
                 {
-                    return -16;
+                    return Errors.DEVICE_TIMEOUT;
                 }
                 i += 5;
                 System.Threading.Thread.Sleep(50);

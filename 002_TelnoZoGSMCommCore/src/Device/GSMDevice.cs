@@ -61,7 +61,7 @@ namespace TelnoZo.GSMCommCore.Device
             this.dataLayer = new CommLayer(sInterface);
             if (!this.dataLayer.Connect())
             {
-                this.error = -18;
+                this.error = Errors.DEVICE_CONNECT;
                 this.mode = EMode.Disconnected;
                 return;
             }
@@ -76,7 +76,7 @@ namespace TelnoZo.GSMCommCore.Device
         public GSMDevice()
         {
             this.mode = EMode.Offline;
-            this.serialNumber = "OFF";
+            this.serialNumber = Memory.OFFLINE_SERIAL_NUMBER;
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace TelnoZo.GSMCommCore.Device
         protected EMode mode;
         protected byte deviceAddress = 255;
         protected string serialNumber = "";
-        private byte[] fwVersion = new byte[2];
+        private byte[] fwVersion = new byte[Memory.FwVersion.SIZE_FWV];
 
         #endregion
 
@@ -203,7 +203,7 @@ namespace TelnoZo.GSMCommCore.Device
 
             for (int i = 0; i < Types.PhoneDataItem.PHONE_LENGTH + Types.PhoneDataItem.PERM_LENGTH; i++)
             {
-                error = RawByte_Get(i * 256 + index, out tmp[i]);
+                error = RawByte_Get(i * Memory.PhoneItems.SIZE_PAGE + index, out tmp[i]);
                 if (Errors.IsError(error)) return SyncError(error);
             }
 
@@ -229,22 +229,22 @@ namespace TelnoZo.GSMCommCore.Device
 
             // Eight pages of 256 bytes, where page k holds byte k of every phone record; each page
             // is read as two 128-byte halves.
-            byte[][] phoneRawData = new byte[8][];
+            byte[][] phoneRawData = new byte[Memory.PhoneItems.SIZE_PAGE_COUNT][];
             byte[] creditRawData = new byte[1024];
             byte[] validRawData = new byte[512];
 
             // data load
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Memory.PhoneItems.SIZE_PAGE_COUNT; i++)
             {
-                error = RawData_Get(i * 256, 128, out tmp);
+                error = RawData_Get(i * Memory.PhoneItems.SIZE_PAGE, Memory.PhoneItems.SIZE_READ, out tmp);
                 if (GSMCommCore.Protocol.Errors.IsError(error)) return SyncError(error);
                 if (this.ProgressReport != null) this.ProgressReport(i * 2, 16, EProgressingOperation.PhoneList_Load);
 
-                error = RawData_Get(i * 256 + 128, 128, out tmp2);
+                error = RawData_Get(i * Memory.PhoneItems.SIZE_PAGE + Memory.PhoneItems.SIZE_READ, Memory.PhoneItems.SIZE_READ, out tmp2);
                 if (GSMCommCore.Protocol.Errors.IsError(error)) return SyncError(error);
                 if (this.ProgressReport != null) this.ProgressReport(i * 2 + 1, 16, EProgressingOperation.PhoneList_Load);
 
-                tmp3 = new byte[256];
+                tmp3 = new byte[Memory.PhoneItems.SIZE_PAGE];
                 System.Array.Copy(tmp, 0, tmp3, 0, 128);
                 System.Array.Copy(tmp2, 0, tmp3, 128, 128);
 
@@ -254,7 +254,7 @@ namespace TelnoZo.GSMCommCore.Device
             // Credit area: 4 bytes per record starting at 4096, read in 8 chunks of 128 bytes.
             for (int i = 0; i < creditRawData.Length / 128; i++)
             {
-                error = RawData_Get(4096 + i * 128, 128, out tmp);
+                error = RawData_Get(Memory.PhoneItems.ADR_CREDIT + i * 128, 128, out tmp);
                 if (GSMCommCore.Protocol.Errors.IsError(error)) return SyncError(error);
                 System.Array.Copy(tmp, 0, creditRawData, i * 128, 128);
                 if (this.ProgressReport != null) this.ProgressReport(i, creditRawData.Length / 128, EProgressingOperation.Credit_Load);
@@ -263,7 +263,7 @@ namespace TelnoZo.GSMCommCore.Device
             // Validity area: 2 bytes per record starting at 11264, read in 4 chunks of 128 bytes.
             for (int i = 0; i < validRawData.Length / 128; i++)
             {
-                error = RawData_Get(11264 + i * 128, 128, out tmp);
+                error = RawData_Get(Memory.PhoneItems.ADR_VALIDITY + i * 128, 128, out tmp);
                 if (GSMCommCore.Protocol.Errors.IsError(error)) return SyncError(error);
                 System.Array.Copy(tmp, 0, validRawData, i * 128, 128);
                 if (this.ProgressReport != null) this.ProgressReport(i, validRawData.Length / 128, EProgressingOperation.Validity_Load);
@@ -271,7 +271,7 @@ namespace TelnoZo.GSMCommCore.Device
 
             // parse
             outList.Clear();
-            for (int i = 0; i < 255; i++)
+            for (int i = 0; i < Memory.PhoneItems.COUNT_PHONES; i++)
             {
                 // Older firmware has 250 slots instead of 255.
                 if (i >= PhoneListCapacity) break;
@@ -350,9 +350,9 @@ namespace TelnoZo.GSMCommCore.Device
             byte[] rec = record.RawData_Get();
             int error;
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Memory.PhoneItems.SIZE_PAGE_COUNT; i++)
             {
-                error = RawByte_Set(i * 256 + index, rec[i]);
+                error = RawByte_Set(i * Memory.PhoneItems.SIZE_PAGE + index, rec[i]);
                 if (Errors.IsError(error)) return SyncError(error);
                 if (this.ProgressReport != null) this.ProgressReport(i, 8, EProgressingOperation.PhoneItem_Save);
             }
@@ -375,12 +375,12 @@ namespace TelnoZo.GSMCommCore.Device
             return SyncError(index);
         }
 
-        public int PhoneListCapacity { get { return OldFWVersion ? 250 : 255; } }
+        public int PhoneListCapacity { get { return OldFWVersion ? 250 : Memory.PhoneItems.COUNT_PHONES; } }
 
         public int CreditData_Get(int index, ref byte[] credit)
         {
             // MAX_KREDIT = 1024 dva byty kreditu a dva byty ceniku  
-            int error = RawData_Get(4096 + index * 4, 4, out credit);
+            int error = RawData_Get(Memory.PhoneItems.ADR_CREDIT + index * Memory.PhoneItems.SIZE_CREDIT_ITEM, Memory.PhoneItems.SIZE_CREDIT_ITEM, out credit);
             if (Errors.IsError(error)) return SyncError(error);
             return SyncError(index);
         }
@@ -400,7 +400,7 @@ namespace TelnoZo.GSMCommCore.Device
         public int CreditData_Set(int index, byte[] credit)
         {
             // MAX_KREDIT = 1024 dva byty kreditu a dva byty ceniku  
-            int error = RawData_Set(4096 + index * 4, credit);
+            int error = RawData_Set(Memory.PhoneItems.ADR_CREDIT + index * Memory.PhoneItems.SIZE_CREDIT_ITEM, credit);
             if (Errors.IsError(error)) return SyncError(error);
             return SyncError(index);
         }
@@ -408,7 +408,7 @@ namespace TelnoZo.GSMCommCore.Device
         public int Validity_Get(int index, ref byte[] validity)
         {
             // POUZE 2 BYTY
-            int error = RawData_Get(11264 + index * 2, 2, out validity);
+            int error = RawData_Get(Memory.PhoneItems.ADR_VALIDITY + index * Memory.PhoneItems.SIZE_VALIDITY_ITEM, Memory.PhoneItems.SIZE_VALIDITY_ITEM, out validity);
             if (Errors.IsError(error)) return SyncError(error);
             return SyncError(index);
         }
@@ -416,7 +416,7 @@ namespace TelnoZo.GSMCommCore.Device
         public int Validity_Set(int index, byte[] validity)
         {
             // POUZE 2 BYTY
-            int error = RawData_Set(11264 + index * 2, validity);
+            int error = RawData_Set(Memory.PhoneItems.ADR_VALIDITY + index * Memory.PhoneItems.SIZE_VALIDITY_ITEM, validity);
             if (Errors.IsError(error)) return SyncError(error);
             return SyncError(index);
         }
@@ -446,7 +446,7 @@ namespace TelnoZo.GSMCommCore.Device
         {
             // kalendar 168 bytu
             calendar = null;
-            int error = RawData_Get(10240, 168, out calendar);
+            int error = RawData_Get(Memory.Calendar.ADR_CALENDAR, Memory.Calendar.SIZE_CALENDAR, out calendar);
             return SyncError(error);
         }
 
@@ -465,7 +465,7 @@ namespace TelnoZo.GSMCommCore.Device
             for (int i = 0; i < 7; i++)
             {
                 System.Array.Copy(calendar, i * 24, day, 0, 24);
-                error = RawData_Set(10240 + i * 24, day);
+                error = RawData_Set(Memory.Calendar.ADR_CALENDAR + i * 24, day);
                 if (Errors.IsError(error)) return SyncError(error);
                 if (this.ProgressReport != null) this.ProgressReport(i, 7, EProgressingOperation.Calendar_Save);
             }
@@ -487,7 +487,7 @@ namespace TelnoZo.GSMCommCore.Device
             if (this.IsError) return this.error;
             // The ring holds 2048 records, so the low 11 bits of the full pointer are the slot;
             // for example full index 2050 is slot 2.
-            ushort newIndex = (ushort)(newFullIndex & 2047);
+            ushort newIndex = (ushort)(newFullIndex & Memory.Events.MASK_EVENT_INDEX);
             ushort lastIndex;
             // Counts are taken as ushort differences, so the read and write pointers may wrap past
             // 65535 and the subtraction still gives the number of unread records; for example new
@@ -498,10 +498,10 @@ namespace TelnoZo.GSMCommCore.Device
             // 2048 or more unread records means the 2048-record ring is full or overwritten, so
             // reading starts just after the newest slot and covers the whole ring instead of
             // starting at the stale old pointer.
-            if (events_count >= 2048)
+            if (events_count >= Memory.Events.COUNT_EVENTS)
                 lastIndex = newIndex;
             else
-                lastIndex = (ushort)(oldFullIndex & 2047);
+                lastIndex = (ushort)(oldFullIndex & Memory.Events.MASK_EVENT_INDEX);
 
             this.Events_Get(newIndex, lastIndex, ref outEvents);
             // The old pointer is moved up to the new one only after the records are read, so the
@@ -533,7 +533,7 @@ namespace TelnoZo.GSMCommCore.Device
             {
                 // Tail part: from lastIndex + 1 to slot 2047; for example lastIndex 2040 gives 7
                 // records.
-                recCount = 2048 - lastIndex - 1;
+                recCount = Memory.Events.COUNT_EVENTS - lastIndex - 1;
                 this.Events_Get((ushort)(lastIndex + 1), recCount, ref events);
 
                 // Head part: slots 0 through newIndex inclusive.
@@ -565,14 +565,14 @@ namespace TelnoZo.GSMCommCore.Device
             Types.TimeStampEvent timestampLast;
 
             // count * 8 / 128 is the number of whole 16-record blocks.
-            for (i = 0; i < count * 8 / 128; i++)
+            for (i = 0; i < count * Memory.Events.SIZE_EVENT_ITEM / Memory.Events.SIZE_READ_BLOCK; i++)
             {
-                error = RawData_Get(16384 + index * 8 + i * 128, 128, out outD);
+                error = RawData_Get(Memory.Events.ADR_EVENTS + index * Memory.Events.SIZE_EVENT_ITEM + i * Memory.Events.SIZE_READ_BLOCK, Memory.Events.SIZE_READ_BLOCK, out outD);
                 if (Errors.IsError(error)) return SyncError(error);
                 for (j = 0; j < recordPerRead; j++)
                 {
-                    oneEvBytes = new byte[8];
-                    System.Array.Copy(outD, j * 8, oneEvBytes, 0, 8);
+                    oneEvBytes = new byte[Memory.Events.SIZE_EVENT_ITEM];
+                    System.Array.Copy(outD, j * Memory.Events.SIZE_EVENT_ITEM, oneEvBytes, 0, Memory.Events.SIZE_EVENT_ITEM);
                     evbase = new Types.EventBase(oneEvBytes);
                     if (evbase.IsValid)
                     {
@@ -593,7 +593,7 @@ namespace TelnoZo.GSMCommCore.Device
                     }
                     record++;
                     if (this.ProgressReport != null)
-                        this.ProgressReport((i * 128 / 8) + j + 1, count, EProgressingOperation.Events_Load);
+                        this.ProgressReport((i * Memory.Events.SIZE_READ_BLOCK / Memory.Events.SIZE_EVENT_ITEM) + j + 1, count, EProgressingOperation.Events_Load);
                 }
             }
             recordsInLastRead = count % recordPerRead;
@@ -601,12 +601,12 @@ namespace TelnoZo.GSMCommCore.Device
             {
                 // record counts every record already read in full blocks, so this read continues
                 // straight after them.
-                error = RawData_Get(16384 + (index + record) * 8, recordsInLastRead * 8, out outD);
+                error = RawData_Get(Memory.Events.ADR_EVENTS + (index + record) * Memory.Events.SIZE_EVENT_ITEM, recordsInLastRead * Memory.Events.SIZE_EVENT_ITEM, out outD);
                 if (Errors.IsError(error)) return SyncError(error);
                 for (j = 0; j < recordsInLastRead; j++)
                 {
-                    oneEvBytesLast = new byte[8];
-                    System.Array.Copy(outD, j * 8, oneEvBytesLast, 0, 8);
+                    oneEvBytesLast = new byte[Memory.Events.SIZE_EVENT_ITEM];
+                    System.Array.Copy(outD, j * Memory.Events.SIZE_EVENT_ITEM, oneEvBytesLast, 0, Memory.Events.SIZE_EVENT_ITEM);
                     evbaseLast = new Types.EventBase(oneEvBytesLast);
                     if (evbaseLast.IsValid)
                     {
@@ -639,13 +639,11 @@ namespace TelnoZo.GSMCommCore.Device
             int error = 0;
             byte[] outD;
             newFullIndex = oldFullIndex = 0;
-            // 10408
-            error = RawData_Get(10408, 2, out outD);
+            error = RawData_Get(Memory.Events.ADR_EVENT_NEWINDEX, Memory.Events.SIZE_EVENT_INDEX, out outD);
             if (Errors.IsError(error)) return SyncError(error); 
             newFullIndex = BitConverter.ToUInt16(outD, 0);
 
-            // 10434, 10435
-            error = RawData_Get(10434, 2, out outD);
+            error = RawData_Get(Memory.Events.ADR_EVENT_OLDINDEX, Memory.Events.SIZE_EVENT_INDEX, out outD);
             if (Errors.IsError(error)) return SyncError(error);
             oldFullIndex = BitConverter.ToUInt16(outD, 0);
 
@@ -654,11 +652,11 @@ namespace TelnoZo.GSMCommCore.Device
 
         private int Events_UpdateOldIndex(ushort newOldIndex)
         {
-            byte[] outD = new byte[2];
+            byte[] outD = new byte[Memory.Events.SIZE_EVENT_INDEX];
             outD[0] = BasicFunctions.LO(newOldIndex);
             outD[1] = BasicFunctions.HI(newOldIndex);
 
-            int error = RawData_Set(10434, outD);
+            int error = RawData_Set(Memory.Events.ADR_EVENT_OLDINDEX, outD);
             return SyncError(error);
         }
 
@@ -678,14 +676,14 @@ namespace TelnoZo.GSMCommCore.Device
 
         public bool Events_OverflowTest()
         {
-            return Events_NewCountGet() > 2048;
+            return Events_NewCountGet() > Memory.Events.COUNT_EVENTS;
         }
 
 
         public int Events_EraseAllEvents()
         {
             int error = 0;
-            byte[] outD = new byte[128];
+            byte[] outD = new byte[Memory.Events.SIZE_READ_BLOCK];
 
             // setup 
             for (int i = 0; i < outD.Length; i++)
@@ -697,7 +695,7 @@ namespace TelnoZo.GSMCommCore.Device
             // 0xFF.
             for (int i = 0; i < 128; i++)
             {
-                error = RawData_Set(16384 + i * 128, outD);
+                error = RawData_Set(Memory.Events.ADR_EVENTS + i * Memory.Events.SIZE_READ_BLOCK, outD);
                 if (Errors.IsError(error)) return SyncError(error);
                 if (this.ProgressReport != null) this.ProgressReport(i + 1, 128, EProgressingOperation.Events_Load);
             }
@@ -707,8 +705,8 @@ namespace TelnoZo.GSMCommCore.Device
             outD = new byte[] { 255, 255 };
             // The error codes are combined with OR, so the result only shows that some write
             // failed, not which one.
-            error |= RawData_Set(10408, outD);
-            error |= RawData_Set(10434, outD);
+            error |= RawData_Set(Memory.Events.ADR_EVENT_NEWINDEX, outD);
+            error |= RawData_Set(Memory.Events.ADR_EVENT_OLDINDEX, outD);
 
             return SyncError(error);
         }
@@ -721,7 +719,7 @@ namespace TelnoZo.GSMCommCore.Device
         {
             // A chip ID is 8 bytes striped over pages 6144 + k * 256, so chip n's byte k is at
             // 6144 + k * 256 + n.
-            int error = RawMemoryBlockItem_Get(6144 + index, 8, out outItem.chipID);
+            int error = RawMemoryBlockItem_Get(Memory.DallasChips.ADR_DALLAS + index, Memory.DallasChips.SIZE_DALLAS_ITEM, out outItem.chipID);
             if (Errors.IsError(error)) return SyncError(error);
             return SyncError(index);
         }
@@ -733,7 +731,7 @@ namespace TelnoZo.GSMCommCore.Device
 
         public int DallasChip_Set(int index, Types.DallasChipItem item)
         {
-            int error = RawMemoryBlockItem_Set(6144 + index, item.chipID);
+            int error = RawMemoryBlockItem_Set(Memory.DallasChips.ADR_DALLAS + index, item.chipID);
             if (Errors.IsError(error)) return SyncError(error);
             return SyncError(index);
         }
@@ -742,24 +740,24 @@ namespace TelnoZo.GSMCommCore.Device
         public int DallasList_Get(ref System.Collections.ArrayList outList)
         {
             int error = 0;
-            byte[,] raw = new byte[8, 256];
-            for (int i = 0; i < 8; i++)
+            byte[,] raw = new byte[Memory.DallasChips.SIZE_DALLAS_ITEM, Memory.DallasChips.COUNT_DALLAS];
+            for (int i = 0; i < Memory.DallasChips.SIZE_DALLAS_ITEM; i++)
             {
                 byte[] data;
-                error = RawData_Get(6144 + i * 256, 128, out data);
+                error = RawData_Get(Memory.DallasChips.ADR_DALLAS + i * 256, Memory.DallasChips.SIZE_BLOCK_READ, out data);
                 if (Errors.IsError(error)) return SyncError(error);
                 for (int j = 0; j < data.Length; j++) raw[i, j] = data[j];
                 if (this.ProgressReport != null) this.ProgressReport(i * 2, 16, EProgressingOperation.DallasList_Load);
 
-                error = RawData_Get(6144 + i * 256 + 128, 128, out data);
+                error = RawData_Get(Memory.DallasChips.ADR_DALLAS + i * 256 + Memory.DallasChips.SIZE_BLOCK_READ, Memory.DallasChips.SIZE_BLOCK_READ, out data);
                 if (Errors.IsError(error)) return SyncError(error);
-                for (int j = 0; j < data.Length; j++) raw[i, j + 128] = data[j];
+                for (int j = 0; j < data.Length; j++) raw[i, j + Memory.DallasChips.SIZE_BLOCK_READ] = data[j];
                 if (this.ProgressReport != null) this.ProgressReport(i * 2 + 1, 16, EProgressingOperation.DallasList_Load);
             }
-            for (int i = 0; i < 256; i++)
+            for (int i = 0; i < Memory.DallasChips.COUNT_DALLAS; i++)
             {
-                byte[] tmp = new byte[8];
-                for (int j = 0; j < 8; j++) tmp[j] = raw[j, i];
+                byte[] tmp = new byte[Memory.DallasChips.SIZE_DALLAS_ITEM];
+                for (int j = 0; j < Memory.DallasChips.SIZE_DALLAS_ITEM; j++) tmp[j] = raw[j, i];
                 Types.DallasChipItem tmp2 = new Types.DallasChipItem(i, tmp, "");
                 if (this.Database.DallasChips[i] != null)
                     tmp2.Name = this.Database.DallasChips[i].Name;
@@ -780,26 +778,26 @@ namespace TelnoZo.GSMCommCore.Device
         /// </summary>
         public int DallasList_Set(Types.DallasChipItem[] dciIn)
         {
-            byte[,] raw = new byte[8, 256];
-            for (int i = 0; i < 256; i++)
+            byte[,] raw = new byte[Memory.DallasChips.SIZE_DALLAS_ITEM, Memory.DallasChips.COUNT_DALLAS];
+            for (int i = 0; i < Memory.DallasChips.COUNT_DALLAS; i++)
             {
                 // zalomeni pole dat pro zadani na zarizeni
-                for (int j = 0; j < 8; j++) raw[j, i] = 255;
+                for (int j = 0; j < Memory.DallasChips.SIZE_DALLAS_ITEM; j++) raw[j, i] = 255;
                 if (dciIn[i] != null && dciIn[i].IsValid)
-                    for (int j = 0; j < 8; j++) raw[j, i] = dciIn[i].chipID[j];
+                    for (int j = 0; j < Memory.DallasChips.SIZE_DALLAS_ITEM; j++) raw[j, i] = dciIn[i].chipID[j];
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Memory.DallasChips.SIZE_DALLAS_ITEM; i++)
             {
                 int error;
-                byte[] data = new byte[128];
+                byte[] data = new byte[Memory.DallasChips.SIZE_BLOCK_READ];
                 for (int j = 0; j < data.Length; j++) data[j] = raw[i, j];
-                error = RawData_Set(6144 + i * 256, data);
+                error = RawData_Set(Memory.DallasChips.ADR_DALLAS + i * 256, data);
                 if (Errors.IsError(error)) return SyncError(error);
                 if (this.ProgressReport != null) this.ProgressReport(i * 2, 16, EProgressingOperation.DallasList_Save);
 
-                for (int j = 0; j < data.Length; j++) data[j] = raw[i, j + 128];
-                error = RawData_Set(6144 + i * 256 + 128, data);
+                for (int j = 0; j < data.Length; j++) data[j] = raw[i, j + Memory.DallasChips.SIZE_BLOCK_READ];
+                error = RawData_Set(Memory.DallasChips.ADR_DALLAS + i * 256 + Memory.DallasChips.SIZE_BLOCK_READ, data);
                 if (Errors.IsError(error)) return SyncError(error);
                 if (this.ProgressReport != null) this.ProgressReport(i * 2 + 1, 16, EProgressingOperation.DallasList_Save);
             }
@@ -819,10 +817,10 @@ namespace TelnoZo.GSMCommCore.Device
 
         public int DallasRead_GetChip(out byte[] data)
         {
-            int error = RawData_Get(10440, 8, out data);
+            int error = RawData_Get(Memory.DallasChips.ADR_READ_DALLAS, Memory.DallasChips.SIZE_DALLAS_ITEM, out data);
             if (Errors.IsError(error)) return SyncError(error);
             if (data[0] == 255) return 0;
-            error = RawByte_Set(10440, 255);
+            error = RawByte_Set(Memory.DallasChips.ADR_READ_DALLAS, 255);
             if (Errors.IsError(error)) return SyncError(error);
             return data.Length;
         }
@@ -916,7 +914,7 @@ namespace TelnoZo.GSMCommCore.Device
                     }
                     else
                     {
-                        return "OFF";
+                        return Memory.OFFLINE_SERIAL_NUMBER;
                     }
                 }
                 return serialNumber.PadLeft(3, '0');
@@ -926,7 +924,7 @@ namespace TelnoZo.GSMCommCore.Device
         private int SerialNumber_Get(ref string serialNumber)
         {
             byte num = 0;
-            int error = RawByte_Get(253, out num);
+            int error = RawByte_Get(Memory.ADR_SERIAL_NUMBER, out num);
             if (Errors.IsError(error)) return SyncError(error);
             serialNumber = num.ToString();
             return SyncError(serialNumber.Length);
@@ -941,15 +939,15 @@ namespace TelnoZo.GSMCommCore.Device
             int error = 0;
             if (OldFWVersion)
             {
-                error = RawByte_Get(2047, out re1);
-                error |= RawByte_Get(1791, out re2);
+                error = RawByte_Get(Memory.SwitchingTimesOld.ADR_SWTIME_RE1, out re1);
+                error |= RawByte_Get(Memory.SwitchingTimesOld.ADR_SWTIME_RE2, out re2);
                 if (Errors.IsError(error)) return SyncError(error);
-                re1 = (byte)(re1 & 127);
+                re1 = (byte)(re1 & Memory.SwitchingTimesOld.MASK_SWTIME_RE1);
             }
             else
             {
-                error = RawByte_Get(10412, out re1);
-                error |= RawByte_Get(10413, out re2);
+                error = RawByte_Get(Memory.SwitchingTimesNew.ADR_SWTIME_RE1, out re1);
+                error |= RawByte_Get(Memory.SwitchingTimesNew.ADR_SWTIME_RE2, out re2);
                 if (Errors.IsError(error)) return SyncError(error);
             }
             return error;
@@ -962,19 +960,19 @@ namespace TelnoZo.GSMCommCore.Device
             {
                 byte di;
                 // Read-modify-write keeps the sync-on-SMS bit 7 while the low 7 bits are replaced.
-                error = RawByte_Get(2047, out di);      // zjistim to sync-on-sms
+                error = RawByte_Get(Memory.SwitchingTimesOld.ADR_SWTIME_RE1, out di);      // zjistim to sync-on-sms
                 if (Errors.IsError(error)) return SyncError(error);
-                di &= 128;
-                re1 &= 127;
+                di &= Memory.SwitchingTimesOld.MASK_SYNC_ON_SMS;
+                re1 &= Memory.SwitchingTimesOld.MASK_SWTIME_RE1;
                 re1 += di;
-                error = RawByte_Set(2047, re1);
-                error |= RawByte_Set(1791, re2);
+                error = RawByte_Set(Memory.SwitchingTimesOld.ADR_SWTIME_RE1, re1);
+                error |= RawByte_Set(Memory.SwitchingTimesOld.ADR_SWTIME_RE2, re2);
                 if (Errors.IsError(error)) return SyncError(error);
             }
             else
             {
-                error = RawByte_Set(10412, re1);
-                error |= RawByte_Set(10413, re2);
+                error = RawByte_Set(Memory.SwitchingTimesNew.ADR_SWTIME_RE1, re1);
+                error |= RawByte_Set(Memory.SwitchingTimesNew.ADR_SWTIME_RE2, re2);
                 if (Errors.IsError(error)) return SyncError(error);
             }
             return error;
@@ -987,13 +985,13 @@ namespace TelnoZo.GSMCommCore.Device
             byte sos;
             if (OldFWVersion)
             {
-                error = RawByte_Get(2047, out sos);
+                error = RawByte_Get(Memory.SwitchingTimesOld.ADR_SWTIME_RE1, out sos);
                 if (Errors.IsError(error)) return SyncError(error);
-                sync = (sos & 128) == 128 ? true : false;
+                sync = (sos & Memory.SwitchingTimesOld.MASK_SYNC_ON_SMS) == Memory.SwitchingTimesOld.MASK_SYNC_ON_SMS ? true : false;
             }
             else
             {
-                error = RawByte_Get(10425, out sos);
+                error = RawByte_Get(Memory.BitSettings.ADR_BIT_SETTINGS, out sos);
                 if (Errors.IsError(error)) return SyncError(error);
                 sync = (sos & GSMCommCore.Protocol.Memory.BitSettings.MASK_SYNC_ON_SMS) > 0;
             }
@@ -1006,17 +1004,17 @@ namespace TelnoZo.GSMCommCore.Device
             byte sos;
             if (OldFWVersion)
             {
-                error = RawByte_Get(2047, out sos);
+                error = RawByte_Get(Memory.SwitchingTimesOld.ADR_SWTIME_RE1, out sos);
                 if (Errors.IsError(error)) return SyncError(error);
-                sos &= 127;
-                if (sync) sos += 128;
-                else sos &= 127;
-                error = RawByte_Set(2047, sos);
+                sos &= Memory.SwitchingTimesOld.MASK_SWTIME_RE1;
+                if (sync) sos += Memory.SwitchingTimesOld.MASK_SYNC_ON_SMS;
+                else sos &= Memory.SwitchingTimesOld.MASK_SWTIME_RE1;
+                error = RawByte_Set(Memory.SwitchingTimesOld.ADR_SWTIME_RE1, sos);
                 if (Errors.IsError(error)) return SyncError(error);
             }
             else
             {
-                error = RawByte_Get(10425, out sos);
+                error = RawByte_Get(Memory.BitSettings.ADR_BIT_SETTINGS, out sos);
                 if (Errors.IsError(error)) return SyncError(error);
                     
                 // The mask bit is cleared first, so adding it cannot carry into other bits.
@@ -1024,7 +1022,7 @@ namespace TelnoZo.GSMCommCore.Device
                 if (sync) sos += GSMCommCore.Protocol.Memory.BitSettings.MASK_SYNC_ON_SMS;
                 else sos = (byte)(sos & (0xFF - GSMCommCore.Protocol.Memory.BitSettings.MASK_SYNC_ON_SMS));
 
-                error = RawByte_Set(10425, sos);
+                error = RawByte_Set(Memory.BitSettings.ADR_BIT_SETTINGS, sos);
                 if (Errors.IsError(error)) return SyncError(error);
             }
             return error;
@@ -1052,20 +1050,20 @@ namespace TelnoZo.GSMCommCore.Device
             if (this.ProgressReport != null) this.ProgressReport(1, numberOfItems, EProgressingOperation.DeviceSettings_Load);
 
             // ostatni bitove nastaveni
-            error = RawByte_Get(10425, out re1);
+            error = RawByte_Get(Memory.BitSettings.ADR_BIT_SETTINGS, out re1);
             if (Errors.IsError(error)) return SyncError(error);
             dSet.BitSettings = re1;
             if (this.ProgressReport != null) this.ProgressReport(2, numberOfItems, EProgressingOperation.DeviceSettings_Load);
 
             // alarm byty
-            error = RawData_Get(10410, 2, out outD);
+            error = RawData_Get(Memory.Alarm.ADR_ALARM_SETTINGS, 2, out outD);
             if (Errors.IsError(error)) return SyncError(error);
             dSet.Alarm1Settings = outD[0];
             dSet.Alarm2Settings = outD[1];
             if (this.ProgressReport != null) this.ProgressReport(3, numberOfItems, EProgressingOperation.DeviceSettings_Load);
 
             // alarm casy
-            error = RawData_Get(10414, 6, out outD);
+            error = RawData_Get(Memory.Alarm.ADR_ALARM_TIMES, 6, out outD);
             if (Errors.IsError(error)) return SyncError(error);
             dSet.Alarm1WaitTime = outD[0];
             dSet.Alarm2WaitTime = outD[1];
@@ -1076,18 +1074,18 @@ namespace TelnoZo.GSMCommCore.Device
             if (this.ProgressReport != null) this.ProgressReport(4, numberOfItems, EProgressingOperation.DeviceSettings_Load);
 
             // napajeci napeti
-            error = RawData_Get(10422, 3, out outD);
+            error = RawData_Get(Memory.Battery.ADR_BATTERY_BEGIN, 3, out outD);
             if (Errors.IsError(error)) return SyncError(error);
             dSet.SmsOnPowerDownTimeout = outD[0];
             dSet.SmsBeforeTurnOffTimeout = outD[1];
             dSet.TurnOffVoltage = outD[2];
-            error = RawByte_Get(10439, out re1);
+            error = RawByte_Get(Memory.Battery.ADR_RING_ON_POWD, out re1);
             if (Errors.IsError(error)) return SyncError(error);
             dSet.RingOnPowerDownInterval = re1;
             if (this.ProgressReport != null) this.ProgressReport(5, numberOfItems, EProgressingOperation.DeviceSettings_Load);
 
             // default pro pripisovane karty
-            error = RawData_Get(10420, 2, out outD);
+            error = RawData_Get(Memory.PensionDefaults.ADR_DEFAULTS_BEGIN, 2, out outD);
             if (Errors.IsError(error)) return SyncError(error);
             dSet.PensionDefaultValidity = outD[0];
             dSet.PensionDefaultPermission = outD[1];
@@ -1110,7 +1108,7 @@ namespace TelnoZo.GSMCommCore.Device
             if (this.ProgressReport != null) this.ProgressReport(1, numberOfItems, EProgressingOperation.DeviceSettings_Save);
 
             // ostatni bitove nastaveni
-            error = RawByte_Set(10425, dSet.BitSettings);
+            error = RawByte_Set(Memory.BitSettings.ADR_BIT_SETTINGS, dSet.BitSettings);
             if (Errors.IsError(error)) return SyncError(error);
             if (this.ProgressReport != null) this.ProgressReport(2, numberOfItems, EProgressingOperation.DeviceSettings_Save);
 
@@ -1118,7 +1116,7 @@ namespace TelnoZo.GSMCommCore.Device
             byte[] data = new byte[2];
             data[0] = dSet.Alarm1Settings;
             data[1] = dSet.Alarm2Settings;
-            error = RawData_Set(10410, data);
+            error = RawData_Set(Memory.Alarm.ADR_ALARM_SETTINGS, data);
             if (Errors.IsError(error)) return SyncError(error);
             if (this.ProgressReport != null) this.ProgressReport(3, numberOfItems, EProgressingOperation.DeviceSettings_Save);
 
@@ -1130,7 +1128,7 @@ namespace TelnoZo.GSMCommCore.Device
             data[3] = dSet.Alarm2GoTime;
             data[4] = dSet.AlarmRecoveryTime;
             data[5] = dSet.AlarmRingBackDuration;
-            error = RawData_Set(10414, data);
+            error = RawData_Set(Memory.Alarm.ADR_ALARM_TIMES, data);
             if (Errors.IsError(error)) return SyncError(error);
             if (this.ProgressReport != null) this.ProgressReport(4, numberOfItems, EProgressingOperation.DeviceSettings_Save);
 
@@ -1139,9 +1137,9 @@ namespace TelnoZo.GSMCommCore.Device
             data[0] = dSet.SmsOnPowerDownTimeout;
             data[1] = dSet.SmsBeforeTurnOffTimeout;
             data[2] = dSet.TurnOffVoltage;
-            error = RawData_Set(10422, data);
+            error = RawData_Set(Memory.Battery.ADR_BATTERY_BEGIN, data);
             if (Errors.IsError(error)) return SyncError(error);
-            error = RawByte_Set(10439, dSet.RingOnPowerDownInterval);
+            error = RawByte_Set(Memory.Battery.ADR_RING_ON_POWD, dSet.RingOnPowerDownInterval);
             if (Errors.IsError(error)) return SyncError(error);
             if (this.ProgressReport != null) this.ProgressReport(5, numberOfItems, EProgressingOperation.DeviceSettings_Save);
 
@@ -1150,7 +1148,7 @@ namespace TelnoZo.GSMCommCore.Device
             data = new byte[2];
             data[0] = dSet.PensionDefaultValidity;
             data[1] = dSet.PensionDefaultPermission;
-            error = RawData_Set(10420, data);
+            error = RawData_Set(Memory.PensionDefaults.ADR_DEFAULTS_BEGIN, data);
             if (Errors.IsError(error)) return SyncError(error);
             if (this.ProgressReport != null) this.ProgressReport(6, numberOfItems, EProgressingOperation.DeviceSettings_Save);
 
@@ -1169,7 +1167,7 @@ namespace TelnoZo.GSMCommCore.Device
         {
             data = "";
             byte[] raw;
-            int error = RawData_Get(10426, 6, out raw);
+            int error = RawData_Get(Memory.Pass.ADR_PASS, Memory.Pass.SIZE_PASS, out raw);
             if (Errors.IsError(error)) return SyncError(error);
             foreach (byte b in raw)
             {
@@ -1185,12 +1183,12 @@ namespace TelnoZo.GSMCommCore.Device
         /// </summary>
         public int Pass_Set(string data)
         {
-            byte[] raw = new byte[6];
-            for (int i = 0; i < 6; i++)
+            byte[] raw = new byte[Memory.Pass.SIZE_PASS];
+            for (int i = 0; i < Memory.Pass.SIZE_PASS; i++)
             {
                 raw[i] = i < data.Length ? System.Convert.ToByte(data[i]) : (byte)255;
             }
-            int error = RawData_Set(10426, raw);
+            int error = RawData_Set(Memory.Pass.ADR_PASS, raw);
             if (Errors.IsError(error)) return SyncError(error);
             return error;
         }
@@ -1211,7 +1209,7 @@ namespace TelnoZo.GSMCommCore.Device
                     }
                     else
                     {
-                        return "OFF";
+                        return Memory.OFFLINE_SERIAL_NUMBER;
                     }
                 }
                 return GetStringValue(fwVersion);
@@ -1220,7 +1218,7 @@ namespace TelnoZo.GSMCommCore.Device
 
         private int FW_Version_Get(ref byte[] fwVer)
         {
-            int error = RawData_Get(10432, 2, out fwVer);
+            int error = RawData_Get(Memory.FwVersion.ADR_FWV, Memory.FwVersion.SIZE_FWV, out fwVer);
             if (Errors.IsError(error)) return SyncError(error);
             return SyncError(fwVer.Length);
         }
@@ -1231,7 +1229,7 @@ namespace TelnoZo.GSMCommCore.Device
         /// </summary>
         private string GetStringValue(byte[] data)
         {
-            if (this.OldFWVersion) return "2.11";
+            if (this.OldFWVersion) return Memory.FwVersion.OLD_FWV_STRING;
             string ver = data[data.Length - 1].ToString("X2");
             for (int i = data.Length - 2; i >= 0; i--)
             {
@@ -1246,7 +1244,7 @@ namespace TelnoZo.GSMCommCore.Device
         /// </summary>
         private bool OldFWVersion
         {
-            get { return fwVersion[0] == 255; }
+            get { return fwVersion[0] == Memory.FwVersion.OLD_FWV_VALUE; }
         }
         #endregion
 
@@ -1311,7 +1309,7 @@ namespace TelnoZo.GSMCommCore.Device
 
             for (int i = 0; i < 8; i++)
             {
-                error = RawData_Set(4096 + (i * 128), credData);
+                error = RawData_Set(Memory.PhoneItems.ADR_CREDIT + (i * 128), credData);
                 // Progress runs from 0 to 7 with max 7; ResetValidities uses the same pattern with
                 // max 3.
                 if (this.ProgressReport != null) this.ProgressReport(i, 7, EProgressingOperation.Credit_Save);
@@ -1335,7 +1333,7 @@ namespace TelnoZo.GSMCommCore.Device
 
            for (int i = 0; i < 4; i++)
            {
-               error = RawData_Set(11264 + (i * 128), valPostData);
+               error = RawData_Set(Memory.PhoneItems.ADR_VALIDITY + (i * 128), valPostData);
                 if (this.ProgressReport != null) this.ProgressReport(i, 3, EProgressingOperation.Validity_Save);              
                 if (Errors.IsError(error)) return SyncError(error);
            }
@@ -1382,7 +1380,7 @@ namespace TelnoZo.GSMCommCore.Device
             togo[4] = (byte)date.Minute;
             togo[5] = (byte)date.Second;
 
-            int error = DataLayer.SendCommand(deviceAddress, 0, togo);
+            int error = DataLayer.SendCommand(deviceAddress, Types.Commands.CMD_WRITE_TIME, togo);
             if (Errors.IsError(error)) return SyncError(error);
             return error;
         }

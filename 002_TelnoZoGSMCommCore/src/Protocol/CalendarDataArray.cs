@@ -15,7 +15,7 @@ namespace TelnoZo.GSMCommCore.Protocol
         /// </summary>
         public CalendarDataArray()
         {
-            data = new byte[168];
+            data = new byte[Memory.Calendar.SIZE_CALENDAR];
             // 0xFF in every byte makes every group active in every half-hour.
             this.SetUnlimited();
         }

@@ -101,15 +101,15 @@ namespace TelnoZo.GSMCommCore.Protocol
         private EEventTypes ResolveType()
         {
             // resolve ordinal event first
-            for (byte index = 0; index < (int)4; index++)
+            for (byte index = 0; index < 4; index++)
                 if (eventRaw[index] != 0xff) return EEventTypes.OrdinaryEvent;
 
             // resolve timestamp
-            for (byte index = 4; index < (int)6; index++)
+            for (byte index = 4; index < 6; index++)
                 if (eventRaw[index] != 0xff) return EEventTypes.TimeStamp;
 
             // resolve application event
-            for (byte index = 4; index < (int)eventRaw.Length; index++)
+            for (byte index = 4; index < eventRaw.Length; index++)
             {
                 // Bytes 4 and 5 are already known to be 0xff here, so only bytes 6 onward can make
                 // this an application event.
@@ -128,7 +128,7 @@ namespace TelnoZo.GSMCommCore.Protocol
         {
             // Eight bytes of 0xff form the empty record, which IsValid reports as invalid and
             // ResolveType as EmptyEvent.
-            byte[] single = new byte[8];
+            byte[] single = new byte[Memory.Events.SIZE_EVENT_ITEM];
             for (int i = 0; i < single.Length; i++) single[i] = 0xff;
             return single;
         }
@@ -160,8 +160,8 @@ namespace TelnoZo.GSMCommCore.Protocol
         {
             // The application ID is stored low byte first in bytes 6 and 7, which AppID reads back
             // as a single UInt16.
-            EventRaw[6] = BasicFunctions.LO(AppID);
-            EventRaw[7] = BasicFunctions.HI(AppID);
+            EventRaw[Memory.Events.INDEX_APPID] = BasicFunctions.LO(AppID);
+            EventRaw[Memory.Events.INDEX_APPID + 1] = BasicFunctions.HI(AppID);
 
             DateTime bas = new DateTime(1980, 1, 1, 0, 0, 0);
             TimeSpan change = storeTime - bas;
@@ -179,7 +179,7 @@ namespace TelnoZo.GSMCommCore.Protocol
         {
             // BitConverter uses the machine byte order, which matches the low-then-high layout on
             // little-endian hardware.
-            get { return BitConverter.ToUInt16(EventRaw, 6); }
+            get { return BitConverter.ToUInt16(EventRaw, Memory.Events.INDEX_APPID); }
         }
 
         public EMode Mode { get { return mode; } set { mode = value; } }

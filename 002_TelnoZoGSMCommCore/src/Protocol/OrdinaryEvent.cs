@@ -17,7 +17,7 @@ namespace TelnoZo.GSMCommCore.Protocol
             this.Number = this.ResolveNumber();
             // Bytes 0 and 1 hold a little-endian offset in 2-second units, added to the last
             // timestamp ts. For example an offset of 30 gives ts+60.
-            this.Time = (uint)(ts + BitConverter.ToUInt16(this.EventRaw, 0x00) * 2);
+            this.Time = (uint)(ts + BitConverter.ToUInt16(this.EventRaw, Memory.Events.INDEX_DST) * 2);
         }
 
         public string Number
@@ -34,7 +34,7 @@ namespace TelnoZo.GSMCommCore.Protocol
 
         public ushort EventID
         {
-            get { return this.EventRaw[2]; }
+            get { return this.EventRaw[Memory.Events.INDEX_EVENTID]; }
         }
 
         private string ResolveNumber()
@@ -44,7 +44,10 @@ namespace TelnoZo.GSMCommCore.Protocol
             {
 
                 // Chip events give "DC: " plus the low nibble of byte 3 and 8 hex digits.
-                if (EventID == 0xa9 || EventID == 0xb3 || EventID == 0xb8 || EventID == 0xba) //dallas
+                if (EventID == Memory.Events.EventList.AL1_DISARMED_CHIP
+                    || EventID == Memory.Events.EventList.AL1_DISARMED_CHIP + Memory.Events.EventList.AL2_OFFSET
+                    || EventID == Memory.Events.EventList.RE1_ACTION_BY_DALLAS
+                    || EventID == Memory.Events.EventList.RE2_ACTION_BY_DALLAS) //dallas
                 {
 
                     number = "DC: ";

@@ -228,7 +228,7 @@ namespace TelnoZo.GSMCommCore.Protocol
             {
                 // Group is stored zero-based in the GROUP_MASK bits from bit 12 upward and shown
                 // one-based. Field value 0 reads as group 1.
-                return ((this.Permissions & TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK) >> 12) + 1;
+                return ((this.Permissions & TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK) >> TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK_INDEX) + 1;
             }
             set 
             {
@@ -236,7 +236,7 @@ namespace TelnoZo.GSMCommCore.Protocol
                 this.Permissions &= (ushort)~TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK;
                 // Values outside the field are cut off by the mask. With the shift of 12, groups
                 // wrap modulo the mask width.
-                this.Permissions |= (ushort)(((value - 1) << 12) & TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK);
+                this.Permissions |= (ushort)(((value - 1) << TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK_INDEX) & TelnoZo.GSMCommCore.Protocol.Memory.Permissions.GROUP_MASK);
             }
         }
 
@@ -345,7 +345,7 @@ namespace TelnoZo.GSMCommCore.Protocol
             {
                 // Credit is only the first 2 of the 4 bytes, read little-endian. Bytes 2 and 3
                 // hold Price2 and Price1.
-                return BitConverter.ToUInt16(credit, 0);
+                return BitConverter.ToUInt16(credit, Memory.PhoneItems.CREDIT_INDEX);
             }
             set
             {
@@ -362,11 +362,11 @@ namespace TelnoZo.GSMCommCore.Protocol
         {
             get
             {
-                return credit[3];
+                return credit[Memory.PhoneItems.PRICE1_INDEX];
             }
             set
             {
-                credit[3] = value;
+                credit[Memory.PhoneItems.PRICE1_INDEX] = value;
             }
         }
 
@@ -377,11 +377,11 @@ namespace TelnoZo.GSMCommCore.Protocol
         {
             get
             {
-                return credit[2];
+                return credit[Memory.PhoneItems.PRICE2_INDEX];
             }
             set
             {
-                credit[2] = value;
+                credit[Memory.PhoneItems.PRICE2_INDEX] = value;
             }
         }
         

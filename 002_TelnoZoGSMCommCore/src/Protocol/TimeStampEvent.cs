@@ -16,13 +16,13 @@ namespace TelnoZo.GSMCommCore.Protocol
 
         public ushort EventID
         {
-            get { return (UInt16)0xff; }
+            get { return Memory.Events.EventList.TIME_STAMP; }
         }
 
         public uint TimeStamp
         {
             // Bytes 4 to 7 hold seconds since 1980-01-01, little-endian.
-            get { return System.BitConverter.ToUInt32(this.EventRaw, 0x04); }
+            get { return System.BitConverter.ToUInt32(this.EventRaw, Memory.Events.INDEX_TIMESTAMP); }
         }
 
 

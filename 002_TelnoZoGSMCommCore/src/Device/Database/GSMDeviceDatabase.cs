@@ -13,10 +13,10 @@ namespace TelnoZo.GSMCommCore.Device.Database
     [System.Serializable]
     public class GSMDeviceDatabase : IGSMDevice
     {
-        private PhoneDataItem[] phoneItems = new PhoneDataItem[255];
-        private string[] groupNames = new string[4];
-        private DallasChipItem[] dallasChips = new DallasChipItem[256];
-        private byte[] calendar = new byte[168];
+        private PhoneDataItem[] phoneItems = new PhoneDataItem[Memory.PhoneItems.COUNT_PHONES];
+        private string[] groupNames = new string[Memory.Calendar.COUNT_GROUPS];
+        private DallasChipItem[] dallasChips = new DallasChipItem[Memory.DallasChips.COUNT_DALLAS];
+        private byte[] calendar = new byte[Memory.Calendar.SIZE_CALENDAR];
         private ArrayList eventList;
         private uint lastTimeStamp;
 
@@ -121,16 +121,16 @@ namespace TelnoZo.GSMCommCore.Device.Database
         {
             // Marks which slots appeared in data. Every slot not marked is cleared afterwards, so
             // data is taken as the full list.
-            bool[] temp = new bool[255];
+            bool[] temp = new bool[Memory.PhoneItems.COUNT_PHONES];
             int position;
-            for (int i = 0; i < 255; i++)
+            for (int i = 0; i < Memory.PhoneItems.COUNT_PHONES; i++)
             {
                 temp[i] = false;
             }
             for (int i = 0; i < data.Count; i++)
             {
                 position = ((PhoneDataItem)data[i]).Position;
-                if (position >= 0 && position < 255)
+                if (position >= 0 && position < Memory.PhoneItems.COUNT_PHONES)
                 {
 
                     if (phoneItems[position] == null)
@@ -143,7 +143,7 @@ namespace TelnoZo.GSMCommCore.Device.Database
                     temp[position] = true;
                 }
             }
-            for (int i = 0; i < 255; i++)
+            for (int i = 0; i < Memory.PhoneItems.COUNT_PHONES; i++)
             {
                 if (temp[i] == false)
                 {
@@ -222,7 +222,8 @@ namespace TelnoZo.GSMCommCore.Device.Database
                     }
                     // Event IDs 169 and 179 are 0xA9 and 0xB3. ResolveNumber formats these as chip
                     // numbers with the "DC: " prefix.
-                    if (evItem.EventID == 169 || evItem.EventID == 179) //dallas
+                    if (evItem.EventID == Memory.Events.EventList.AL1_DISARMED_CHIP
+                        || evItem.EventID == Memory.Events.EventList.AL1_DISARMED_CHIP + Memory.Events.EventList.AL2_OFFSET) //dallas
                     {
                         for (int i = 0; i < this.DallasChips.Length; i++)
                         {
@@ -284,19 +285,19 @@ namespace TelnoZo.GSMCommCore.Device.Database
         {
             if ((flags & EDatabaseSection.PhoneItems) != 0)
             {
-                phoneItems = new PhoneDataItem[255];
+                phoneItems = new PhoneDataItem[Memory.PhoneItems.COUNT_PHONES];
             }
             if ((flags & EDatabaseSection.GroupLabels) != 0)
             {
-                groupNames = new string[4];
+                groupNames = new string[Memory.Calendar.COUNT_GROUPS];
             }
             if ((flags & EDatabaseSection.DallasChips) != 0)
             {
-                dallasChips = new DallasChipItem[256];
+                dallasChips = new DallasChipItem[Memory.DallasChips.COUNT_DALLAS];
             }
             if ((flags & EDatabaseSection.Calendar) != 0)
             {
-                calendar = new byte[168];
+                calendar = new byte[Memory.Calendar.SIZE_CALENDAR];
             }
             if ((flags & EDatabaseSection.EventList) != 0)
             {
@@ -383,7 +384,7 @@ namespace TelnoZo.GSMCommCore.Device.Database
         {
             // Always returns 256 entries, with empty slots as blank chips at their index. The
             // caller must supply a non-null outList, and entries are appended to it.
-            for (int i = 0; i < 256; i++)
+            for (int i = 0; i < Memory.DallasChips.COUNT_DALLAS; i++)
             {
                 if (dallasChips[i] == null)
                 {
@@ -435,7 +436,7 @@ namespace TelnoZo.GSMCommCore.Device.Database
             {
                 // Returns -28 when events were never loaded, which is different from an empty
                 // list.
-                return -28;
+                return Errors.DB_NO_DATA;
             }
             foreach (EventBase item in eventList)
             {

@@ -138,7 +138,7 @@ namespace TelnoZo.GSMCommander
 				// Integer percentage, so 30 of 120 gives 25; a max of zero throws
 				// DivideByZeroException.
 				this.Loader.Value = val * 100 / max;
-				this.Loader.Caption = (string)Texts.ProgressOpereationCaption[(int)op];
+				this.Loader.Caption = (string)Texts.ProgressOperationCaption[(int)op];
 			}
 
 			// Pumps the message queue so the loader can repaint and input is handled while a long

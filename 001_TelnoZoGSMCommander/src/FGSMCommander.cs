@@ -986,7 +986,7 @@ namespace TelnoZo.GSMCommander
             // and a tick must not start a second load; it runs again as the settings say.
             AutoEventLoader.Enabled = false;
             ArrayList ar = new ArrayList();
-            Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[16]);
+            Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
             device.Events_Get(out ar);
             Loader.Hide();
             device.Database.SynchronizeEvents(ar);

@@ -181,7 +181,7 @@ namespace TelnoZo.GSMCommander
                 // * 100 / 120 = 25. Multiplying before dividing keeps the integer result from
                 // rounding to zero.
                 Loader.Value = val * 100 / max;
-                Loader.Caption = (string)Texts.ProgressOpereationCaption[(int)op];
+                Loader.Caption = (string)Texts.ProgressOperationCaption[(int)op];
             }
             // This runs even when the loader is hidden, so the window keeps repainting and
             // handling input during long device operations.

@@ -14,7 +14,7 @@ namespace TelnoZo.GSMCommander.Localization
         /// of the contract with whoever indexes this array. Each operation has a load entry
         /// followed by a save entry. Inserting or removing an entry shifts every caption after it.
         /// </summary>
-        public static readonly LocalizedText[] ProgressOpereationCaption = new LocalizedText[]
+        public static readonly LocalizedText[] ProgressOperationCaption = new LocalizedText[]
         {
             new LocalizedText(new string[] { "Načítám telefon", "Loading phone", "Čitam iz telefona"}),
             new LocalizedText(new string[] { "Ukládám telefon", "Saving phone", "Snimam u telefon"}),

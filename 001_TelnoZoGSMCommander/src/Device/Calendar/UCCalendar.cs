@@ -57,7 +57,7 @@ namespace TelnoZo.GSMCommander.Device.Calendar
 		public override void Populate()
 		{
 			CalendarDataArray calendar;
-			Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.Calendar_Load]);
+			Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Calendar_Load]);
 			this.Device.Calendar_Get(out calendar);
 			// when working with device, then save changes made in database
 			if (device.IsOnline && !device.IsError)
@@ -81,7 +81,7 @@ namespace TelnoZo.GSMCommander.Device.Calendar
 			for (int g = 0; g < weeks.Length; g++)
 				weeks[g].Get_Hours(ref calendar, g);
 
-			Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.Calendar_Save]);
+			Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Calendar_Save]);
 			this.Device.Calendar_Set(calendar);
 			// when working with device, then save changes made in database
 			if (device.IsOnline)

@@ -235,7 +235,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 				{
 					// The chip is written to the device first; the database is synchronized only
 					// while the device is online.
-					this.Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.DallasItem_Save]);
+					this.Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DallasItem_Save]);
 					this.Device.DallasChip_Set(item.Index, item);
 					
 					// when working with device, then save changes made in database
@@ -279,7 +279,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 
 			// chips is replaced through the out parameter, so the list created above is not what
 			// gets read.
-			Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.DallasList_Load]);
+			Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DallasList_Load]);
 			this.Device.DallasList_Get(ref chips);
 
 			// when working with device, then save changes made in database

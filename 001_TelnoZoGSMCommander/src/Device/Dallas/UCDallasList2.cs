@@ -391,7 +391,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 		private void Load_Chips()
 		{
 			this.dallasDataCollection = new ArrayList();
-			this.Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[6]);
+			this.Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DallasList_Load]);
 			Device.DallasList_Get(ref dallasDataCollection);
 			if (this.device.IsOnline && !this.device.IsError) this.device.database.SynchronizeDallas(dallasDataCollection);
 			this.Loader.Hide();
@@ -494,7 +494,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 				DallasChipItem newChip = fr.ChipItemData;
 				if (newChip != null)
 				{
-					this.Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[5]);
+					this.Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DallasItem_Save]);
 					Device.DallasChip_Set(newChip.Index, newChip);
 					if (this.device.IsOnline && !this.device.IsError) this.device.database.SynchronizeDallas(newChip);
 					this.Loader.Hide();
@@ -574,7 +574,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 		{
 			if (index < 0 || index >= 256) return;
 
-			this.Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[5]);
+			this.Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DallasItem_Save]);
 			Device.DallasChip_Set((int)index, new DallasChipItem());
 			this.Loader.Hide();
 
@@ -628,7 +628,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 				DallasChipItem newChip = form.ChipItemData;
 				if (newChip != null)
 				{
-					this.Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[5]);
+					this.Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DallasItem_Save]);
 					Device.DallasChip_Set(newChip.Index, newChip);
 					if (this.device.IsOnline && !this.device.IsError) this.device.database.SynchronizeDallas(newChip);
 					this.Loader.Hide();

@@ -56,7 +56,7 @@ namespace TelnoZo.GSMCommander.Device.Events
 
             ArrayList evList = new ArrayList();
 
-            this.loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
+            this.loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
             // evList is replaced through the out parameter.
             device.Events_Get(out evList);
             this.loader.Hide();

@@ -319,7 +319,7 @@ namespace TelnoZo.GSMCommander.Device.Events
 			// in it.
 			eventDataCollection					= new ArrayList();
 
-            Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
+            Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
 			// The list is passed by ref, and the stored events are added to it or it is replaced.
 			device.database.Events_Get(out eventDataCollection);
 			Loader.Hide();
@@ -347,7 +347,7 @@ namespace TelnoZo.GSMCommander.Device.Events
 					Texts.FGSMCommander.EventOverflowDialog.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning)
 					== DialogResult.No) return;
 
-            Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
+            Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Events_Load]);
 			// The same collection that LoadEvents filled is handed in by ref, and the grid is then
 			// rebuilt from whatever it holds afterwards.
 			device.Events_Get(out eventDataCollection);

@@ -1165,7 +1165,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 
 		public void LoadPhones()
 		{
-			Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[2]);
+			Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.PhoneList_Load]);
 			this.phoneDataCollection = new ArrayList();
 			this.Device.PhoneList_Get( ref this.phoneDataCollection);
 			Loader.Hide();
@@ -1281,7 +1281,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			}
 			phoneDataCollection[index] = rec;
 
-			Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[1]);
+			Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.PhoneItem_Save]);
 			this.Device.PhoneRecord_Set( rec.Position, rec);
 			Loader.Hide();
 
@@ -1485,7 +1485,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 		/// <param name="position">позиция удаляемой записи</param>
 		private void DeletePhones(int position)
 		{
-			Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[1]);
+			Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.PhoneItem_Save]);
 			int index = GetIndexOf( phoneDataCollection, position);
 			if ( index == -1)
 			{
@@ -1532,7 +1532,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			// even while the loop runs. Invalid boxes are marked and nothing is applied.
 			if ( !ValidateControls()) return;
 			PhoneDataItem detailStored = DetailedData;
-			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOpereationCaption[11]);
+			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Permissions_Save]);
 			foreach ( PhoneDataItem rec in phoneDataCollection)
 			{
 				// выполнение только для данной группы
@@ -1567,7 +1567,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			if ( !ValidateControls()) return;
 			PhoneDataItem detailStored = DetailedData;
 
-			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOpereationCaption[13]);
+			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Credit_Save]);
 			foreach ( PhoneDataItem rec in phoneDataCollection)
 			{
 				// выполнение только для данной группы
@@ -1599,7 +1599,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 		{
 			if ( !ValidateControls()) return;
 			PhoneDataItem detailStored = this.DetailedData;
-			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOpereationCaption[15]);
+			Loader.Show(0, phoneDataCollection.Count, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Validity_Save]);
 			foreach ( PhoneDataItem rec in phoneDataCollection)
 			{
 				// выполнение только для данной группы

@@ -1669,7 +1669,7 @@ namespace TelnoZo.GSMCommander.Device.Settings
     {
       // The settings are written synchronously while the progress loader is shown, and an app
       // event is logged afterwards.
-      Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[19]);
+      Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DeviceSettings_Save]);
       this.device.DeviceSettings_Set(this.Settings);
       Loader.Hide();
       OperationDone();
@@ -1712,7 +1712,7 @@ namespace TelnoZo.GSMCommander.Device.Settings
 
     private void LoadSettings()
     {
-      Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[18]);
+      Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DeviceSettings_Load]);
       TelnoZo.GSMCommCore.Protocol.DeviceSettings ds = new TelnoZo.GSMCommCore.Protocol.DeviceSettings();
       // The device fills the struct passed by reference. It is assigned to the Settings property
       // only after the loader is hidden.
@@ -1757,28 +1757,28 @@ namespace TelnoZo.GSMCommander.Device.Settings
       if (fcr.ShowDialog() != DialogResult.OK) return;
       if (fcr.ResetPermissions)
       {
-        Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[11]);
+        Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Permissions_Save]);
         device.ResetPermissions();
         Loader.Hide();
         OperationDone();
       }
       if (fcr.ResetCredits)
       {
-        Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[13]);
+        Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Credit_Save]);
         device.ResetCredits();
         Loader.Hide();
         OperationDone();
       }
       if (fcr.ResetValidities)
       {
-        Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[15]);
+        Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Validity_Save]);
         device.ResetValidities();
         Loader.Hide();
         OperationDone();
       }
       if (fcr.ResetCalendar)
       {
-        Loader.Show(0, 100, 0, Texts.ProgressOpereationCaption[9]);
+        Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.Calendar_Save]);
         device.ResetCalendar();
         Loader.Hide();
         OperationDone();

@@ -99,20 +99,20 @@ namespace TelnoZo.GSMCommander
 
 		private void FGSMCommander_Load(object sender, System.EventArgs e)
 		{
-            // DeviceMode is stored as the enum name written on closing. oeOnline reconnects over
-            // the last port, and oeOffline opens the local database only. Any other value leaves
+            // DeviceMode is stored as the enum name written on closing. Online reconnects over
+            // the last port, and Offline opens the local database only. Any other value leaves
             // the tool disconnected.
             if (Configuration.GetString(GSMConfigurationItems.App.DeviceMode) == Convert.ToString(EMode.Online))
             {
 				Device_Connect(
 					Configuration.GetInt(GSMConfigurationItems.Device.LastUsedPort),
-					248);
+					Datagram.DEFAULT_ADDRESS);
 			}
             if (Configuration.GetString(GSMConfigurationItems.App.DeviceMode) == Convert.ToString(EMode.Offline))
             {
                 Device_Connect(
                     Configuration.GetInt(GSMConfigurationItems.Device.LastUsedPort),
-                    248,
+                    Datagram.DEFAULT_ADDRESS,
                     false);
             }
             // The window is restored after the connection attempt, so any dialogs raised while
@@ -580,7 +580,7 @@ namespace TelnoZo.GSMCommander
 			// The result of loading the local database becomes the device error, and it decides
 			// which dialog follows.
 			device.SyncError(DatabaseHandler.Load(out device.database));
-            if (device.Error == -22)
+            if (device.Error == Errors.DB_FILE_NOT_FOUND)
             {
                 if (MessageBox.Show(FGSMCommander_Lng.NewConfigDialog.Message, FGSMCommander_Lng.NewConfigDialog.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     device.SyncError(device.Database_Init());
@@ -593,8 +593,8 @@ namespace TelnoZo.GSMCommander
                     return;
                 }
             }
-            else if (device.Error == -20 
-                  || device.Error == -24)
+            else if (device.Error == Errors.DB_FILE_IO 
+                  || device.Error == Errors.DB_FILE_XML)
             {
                 if (MessageBox.Show(FGSMCommander_Lng.CorruptedConfigDialog.Message, FGSMCommander_Lng.CorruptedConfigDialog.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     device.SyncError(device.Database_Init());
@@ -611,7 +611,7 @@ namespace TelnoZo.GSMCommander
             DispatchError();
             // Connect and disconnect each record their own application event code, 1100 here and
             // 1102 in Device_Disconnect.
-            AddAppEvent(1100);
+            AddAppEvent(Memory.Events.AppEventList.APP_CONNECTED);
 		}
 		/// <summary>
 		/// Order: record the event, save the database, drop the link to the unit, then close tabs.
@@ -622,7 +622,7 @@ namespace TelnoZo.GSMCommander
 		{
             if (device == null)
                 return;
-            AddAppEvent(1102);
+            AddAppEvent(Memory.Events.AppEventList.APP_DISCONNECTED);
             DatabaseHandler.Save(device.Database);
             device.Disconnect();
             DispatchError();
@@ -649,22 +649,22 @@ namespace TelnoZo.GSMCommander
             {
                 switch (error)
                 {
-                    case -20:
+                    case Errors.DB_FILE_IO:
                         SetError(FGSMCommander_Lng.Errors.SBMessages.DB_FILE_IO);
                         break;
-                    case -10:
+                    case Errors.DEVICE_IO:
                         SetError(FGSMCommander_Lng.Errors.SBMessages.DEVICE_IO);
                         break;
-                    case -14:
+                    case Errors.DEVICE_PROTOCOL:
                         SetError(FGSMCommander_Lng.Errors.SBMessages.PROTOCOL);
                         break;
-                    case -12:
+                    case Errors.DEVICE_DATA:
                         SetError(FGSMCommander_Lng.Errors.SBMessages.DATA);
                         break;
-                    case -16:
+                    case Errors.DEVICE_TIMEOUT:
                         SetError(FGSMCommander_Lng.Errors.SBMessages.TIMEOUT);
                         break;
-                    case -18:
+                    case Errors.DEVICE_CONNECT:
                         SetError(FGSMCommander_Lng.Errors.SBMessages.DEVICE_CONNECT);
                         break;
                     default:
@@ -788,7 +788,7 @@ namespace TelnoZo.GSMCommander
 			{
 				// The change is recorded before the new settings are written.
 				if(fsa.Settings.StoreAppEvents != this.Settings.StoreAppEvents)
-					AddAppEvent(1104);
+					AddAppEvent(Memory.Events.AppEventList.APP_APPSTORE_CHANGE);
 
 				this.Settings = fsa.Settings;
 				Configuration.Save();
@@ -806,7 +806,7 @@ namespace TelnoZo.GSMCommander
 
         private void miDeviceConnect_Click(object sender, System.EventArgs e)
 		{
-            // The same menu item connects when there is no device or its mode is oeNone, and
+            // The same menu item connects when there is no device or its mode is Disconnected, and
             // disconnects otherwise.
             if (device == null || device.Mode == EMode.Disconnected)
             {
@@ -819,7 +819,7 @@ namespace TelnoZo.GSMCommander
                 Configuration.Set(GSMConfigurationItems.Device.LastUsedPort, fcd.Port);
                 Device_Connect(
                     fcd.Port,
-                    248,
+                    Datagram.DEFAULT_ADDRESS,
                     fcd.Online);
             }
             else

@@ -227,7 +227,7 @@ namespace TelnoZo.GSMCommander.Settings
 			if (tbNewPass1.Text.CompareTo(tbNewPass2.Text) == 0) {
 				// An empty new password passes the length rule; any other length must be at least
 				// six.
-				if (tbNewPass1.Text.Length >= 6 || tbNewPass1.Text.Length == 0) {
+				if (tbNewPass1.Text.Length >= Memory.Pass.MIN_LENGTH || tbNewPass1.Text.Length == 0) {
 					if (PassValid) {
 						return true;
 					} else {

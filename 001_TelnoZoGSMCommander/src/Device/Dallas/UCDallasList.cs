@@ -53,9 +53,9 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 		#region control constructor, dispose
 		protected System.Windows.Forms.Panel panButtons;
 		private System.ComponentModel.Container components = null;
-		private System.Windows.Forms.Label[] labNumber= new System.Windows.Forms.Label[256];
-		private System.Windows.Forms.TextBox[] tbChipID = new System.Windows.Forms.TextBox[256];
-		private System.Windows.Forms.TextBox[] tbChipName = new System.Windows.Forms.TextBox[256];
+		private System.Windows.Forms.Label[] labNumber= new System.Windows.Forms.Label[Memory.DallasChips.COUNT_DALLAS];
+		private System.Windows.Forms.TextBox[] tbChipID = new System.Windows.Forms.TextBox[Memory.DallasChips.COUNT_DALLAS];
+		private System.Windows.Forms.TextBox[] tbChipName = new System.Windows.Forms.TextBox[Memory.DallasChips.COUNT_DALLAS];
 		protected System.Windows.Forms.Button butClose;
 		protected System.Windows.Forms.Button butReload;
 
@@ -297,7 +297,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 
 				// This expects chips to hold at least 256 DallasChipItem entries; a shorter list
 				// throws here.
-				for (int i=0; i<256; i++)
+				for (int i=0; i<Memory.DallasChips.COUNT_DALLAS; i++)
 				{
 					tbChipID[i].Text = ((DallasChipItem)chips[i]).ChipID;
 					tbChipName[i].Text = ((DallasChipItem)chips[i]).Name;
@@ -332,7 +332,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
         /// </summary>
         public override void Save()
         {
-            for (int i = 0; i < 256; i++)
+            for (int i = 0; i < Memory.DallasChips.COUNT_DALLAS; i++)
             {
                 // Only slots that already exist in the database get the new name; null slots are
                 // skipped and IDs are not written here.

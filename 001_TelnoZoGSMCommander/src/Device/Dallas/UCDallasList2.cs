@@ -423,7 +423,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 			foreach (DallasChipItem item in lstNotEmpty)
 			{
 				// Slots below 240 are regular chips; 240 and above go to the second list.
-				if (item.Index < 240)
+				if (item.Index < Memory.DallasChips.INDEX_PENSION)
 				{
 					DataRow drow = dtBufferedData.NewRow();
 					drow["Index"] = item.Index;
@@ -504,7 +504,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 				dallasDataCollection[index] = newChip;
 				this.OperationDone();
 				Refresh_Grids();
-				AddAppEvent(1030);
+				AddAppEvent(Memory.Events.AppEventList.APP_CHIP_ADDED);
 			}
 			fr.Dispose();
 		}
@@ -518,12 +518,12 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 		{
 			if (selectedDG == 0)
 			{
-				for (int i = 0; i < 240; i++)
+				for (int i = 0; i < Memory.DallasChips.INDEX_PENSION; i++)
 					if (!((DallasChipItem)chips[i]).IsValid) return i;
 			}
 			else if (selectedDG == 1)
 			{
-				for (int i = 240; i < 256; i++)
+				for (int i = Memory.DallasChips.INDEX_PENSION; i < Memory.DallasChips.COUNT_DALLAS; i++)
 					if (!((DallasChipItem)chips[i]).IsValid) return i;
 			}
 			
@@ -572,16 +572,16 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 		/// </summary>
 		private void DeleteChip(int index)
 		{
-			if (index < 0 || index >= 256) return;
+			if (index < 0 || index >= Memory.DallasChips.COUNT_DALLAS) return;
 
 			this.Loader.Show(0, 100, 0, Texts.ProgressOperationCaption[(int)GSMDevice.EProgressingOperation.DallasItem_Save]);
-			Device.DallasChip_Set((int)index, new DallasChipItem());
+			Device.DallasChip_Set(index, new DallasChipItem());
 			this.Loader.Hide();
 
 			dallasDataCollection[index] = new DallasChipItem(index);
 			if (this.device.IsOnline && !this.device.IsError) this.device.Database.SynchronizeDallas((DallasChipItem)dallasDataCollection[index]);
 			this.OperationDone();
-			AddAppEvent(1034);
+			AddAppEvent(Memory.Events.AppEventList.APP_CHIP_ERASED);
 		}
 
 		private void dgChips_MouseDown(object sender, MouseEventArgs e)
@@ -636,7 +636,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas
 				dallasDataCollection[index] = newChip;
 				this.OperationDone();
 				Refresh_Grids();
-				AddAppEvent(1032);
+				AddAppEvent(Memory.Events.AppEventList.APP_CHIP_CHANGED);
 			}
 			form.Dispose();
 		}

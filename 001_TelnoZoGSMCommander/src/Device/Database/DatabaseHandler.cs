@@ -126,7 +126,7 @@ namespace TelnoZo.GSMCommander.Device.Database
 				catch(Exception)
 				{
 					outDB = null;
-					return -20;
+					return Errors.DB_FILE_IO;
 				}
 			}
 			string filename = Dir + Path.DirectorySeparatorChar + DB_Filename + ".";
@@ -170,21 +170,21 @@ namespace TelnoZo.GSMCommander.Device.Database
 			}
 			catch(FileNotFoundException) 
 			{
-				return -22;
+				return Errors.DB_FILE_NOT_FOUND;
 			}
 			catch (SerializationException)
 			{
-				return -24;
+				return Errors.DB_FILE_XML;
 			}
 			catch (Exception e) 
 			{
 				if (e.InnerException != null && e.InnerException.GetType() == typeof(System.Xml.XmlException))
 				{
-					return -24;
+					return Errors.DB_FILE_XML;
 				}
 				else 
 				{
-					return -20;
+					return Errors.DB_FILE_IO;
 				}
 			}
 			finally 
@@ -193,15 +193,15 @@ namespace TelnoZo.GSMCommander.Device.Database
 					fs.Close();
 			}
 
-			if (outDB.PhoneItems.Length < 255) 
+			if (outDB.PhoneItems.Length < Memory.PhoneItems.COUNT_PHONES) 
 			{
-				PhoneDataItem[] ipx1 = new PhoneDataItem[255];
+				PhoneDataItem[] phoneItems = new PhoneDataItem[Memory.PhoneItems.COUNT_PHONES];
 				for (int i = 0; i < outDB.PhoneItems.Length; i++) 
 				{
-					ipx1[i] = outDB.PhoneItems[i];
+					phoneItems[i] = outDB.PhoneItems[i];
 				}
 				outDB.PhoneItems = null;
-				outDB.PhoneItems = ipx1;
+				outDB.PhoneItems = phoneItems;
 			}
 
             return 1;
@@ -222,7 +222,7 @@ namespace TelnoZo.GSMCommander.Device.Database
 				}
 				catch(Exception)
 				{
-					return -20;
+					return Errors.DB_FILE_IO;
 				}
 			}
 			string filename = Dir + Path.DirectorySeparatorChar + DB_Filename + ".";
@@ -242,7 +242,7 @@ namespace TelnoZo.GSMCommander.Device.Database
 		{
 			FileStream fs = null;
 			if(data == null)
-				return -28;
+				return Errors.DB_NO_DATA;
 
 			// The data is serialized in memory first, so a failure leaves the existing file whole.
 			try

@@ -11,6 +11,8 @@ using TelnoZo.GSMCommander.Controls;
 using TelnoZo.GSMCommCore;
 using TelnoZo.GSMCommCore.Device;
 using TelnoZo.GSMCommCore.Protocol;
+using EventList = TelnoZo.GSMCommCore.Protocol.Memory.Events.EventList;
+using AppEventList = TelnoZo.GSMCommCore.Protocol.Memory.Events.AppEventList;
 
 namespace TelnoZo.GSMCommander.Device.Events
 {
@@ -409,7 +411,7 @@ namespace TelnoZo.GSMCommander.Device.Events
 					// Event 50 adds no row of its own. Its Number is appended, as a parameter, to
 					// the caption of the previous row. If no row has been added yet, the parameter
 					// is dropped.
-					if(curEvent.EventID == 50)		//Password is too long
+					if(curEvent.EventID == EventList.PARAMETER_EVENT)		//Password is too long
 					{
 						//Insert the password to the Event caption
 						if(eventTable.Rows.Count > 0)
@@ -419,7 +421,7 @@ namespace TelnoZo.GSMCommander.Device.Events
 								string.Format(Texts.UCEvents.EventCaptions.PARAMETER, curEvent.Number);
 						}
 					}//Password is too long
-					else if(curEvent.EventID == 40)	//password is used
+					else if(curEvent.EventID == EventList.USING_PASSWORD)	//password is used
 					{
 						//So, insert USING_PASSWORD to the next event caption
 						usingPassword		= true;
@@ -432,57 +434,57 @@ namespace TelnoZo.GSMCommander.Device.Events
 
                         switch (curEvent.EventID)
                         {
-                            case 10: //wait time ok
+                            case EventList.RING_RE1_OK: //wait time ok
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_RE1_OK;
                                 break;
 
-                            case 11: //no credit
+                            case EventList.RING_RE1_NO_CREDIT: //no credit
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_RE1_NO_CREDIT;
                                 break;
 
-                            case 13: //epu blocked
+                            case EventList.RING_RE1_NO_BLOCKED: //epu blocked
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_RE1_NO_BLOCKED;
                                 break;
 
-                            case 15: //wait time ok
+                            case EventList.RING_RE2_OK: //wait time ok
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_RE2_OK;
                                 break;
 
-                            case 16: //no credit
+                            case EventList.RING_RE2_NO_CREDIT: //no credit
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_RE2_NO_CREDIT;
                                 break;
 
-                            case 18: //epu blocked
+                            case EventList.RING_RE2_NO_BLOCKED: //epu blocked
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_RE2_NO_BLOCKED;
                                 break;
 
-                            case 20: //no calendar
+                            case EventList.RING_NO_CALENDAR: //no calendar
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_NO_CALENDAR;
                                 break;
 
-                            case 21: //no id machinery rights
+                            case EventList.RING_NO_RIGHTS: //no id machinery rights
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_NO_RIGHTS;
                                 break;
 
-                            case 22: //no id machinery rights
+                            case EventList.RING_NO_SAFE_OPEN: //no id machinery rights
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.RING_NO_SAFE_OPEN;
                                 break;
 
-                            case 30: //no number, no caller id
+                            case EventList.UNKNOWN_NUMBER: //no number, no caller id
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.UNKNOWN_NUMBER;
                                 break;
 
-                            case 31: //hidden number
+                            case EventList.HIDDEN_NUMBER: //hidden number
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.HIDDEN_NUMBER;
                                 // For hidden numbers the stored Number is replaced by a fixed
@@ -490,410 +492,410 @@ namespace TelnoZo.GSMCommander.Device.Events
                                 row["Number"]           = Texts.UCEvents.EventCaptions.HIDDEN_NUMBER_NR;
                                 break;
 
-                            case 34: //ordinary SMS - unknown number
+                            case EventList.ORDINARY_SMS_UNKNOWN: //ordinary SMS - unknown number
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.ORDINARY_SMS_UNKNOWN;
                                 break;
 
-                            case 35: //ordinary SMS - known number
+                            case EventList.ORDINARY_SMS_KNOWN: //ordinary SMS - known number
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.ORDINARY_SMS_KNOWN;
                                 break;
 
-                            case 40: //using password
+                            case EventList.USING_PASSWORD: //using password
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.USING_PASSWORD;
                                 break;
 
-                            case 60:
+                            case EventList.GETIN_ANSWERED:
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.GETIN_ANSWERED;
                                 break;
 
-                            case 61:
+                            case EventList.GETOUT_ANSWERED:
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.GETOUT_ANSWERED;
                                 break;
 
-                            case 62:
+                            case EventList.GETALSTAT_ANSWERED:
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.GETALSTAT_ANSWERED;
                                 break;
 
-                            case 63:
+                            case EventList.GETRTC_ANSWERED:
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.GETRTC_ANSWERED;
                                 break;
 
-                            case 70: //time set by sms
+                            case EventList.SETRTC_PERFORMED: //time set by sms
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.SETRTC_PERFORMED;
                                 break;
 
-                            case 100: //deleted ok
+                            case EventList.NUM_DEL_OK: //deleted ok
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_DEL_OK;
                                 break;
 
-                            case 101: //not found
+                            case EventList.NUM_DEL_NOT_FOUND: //not found
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_DEL_NOT_FOUND;
                                 break;
 
-                            case 102: //wrong number
+                            case EventList.NUM_DEL_WRONG_NUM: //wrong number
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_DEL_WRONG_NUM;
                                 break;
 
-                            case 110: //added ok
+                            case EventList.NUM_ADD_OK: //added ok
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_ADD_OK;
                                 break;
 
-                            case 111: //already in
+                            case EventList.NUM_ADD_ALREADY_IN: //already in
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_ADD_ALREADY_IN;
                                 break;
 
-                            case 112: //not allowed
+                            case EventList.NUM_ADD_WRONG_RIGHTS: //not allowed
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_ADD_WRONG_RIGHTS;
                                 break;
 
-                            case 113: //wrong number
+                            case EventList.NUM_ADD_WRONG_NUM: //wrong number
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_ADD_WRONG_NUM;
                                 break;
 
-                            case 114: //no memory
+                            case EventList.NUM_ADD_NO_MEMORY: //no memory
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_ADD_NO_MEMORY;
                                 break;
 
-                            case 115: //no rights to process request
+                            case EventList.NUM_NO_RIGHTS: //no rights to process request
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_NO_RIGHTS;
                                 break;
 
-                            case 119: //wrong number for adding/deleting number
+                            case EventList.NUM_WRONG: //wrong number for adding/deleting number
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_WRONG;
                                 break;
 
-                            case 120: //ok
+                            case EventList.SET_RE1_OK: //ok
 
                                 // For the relay settings, the group 120–129 passes "1" and the
                                 // group 130–139 passes "2" into the same format text.
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_OK, "1");
                                 break;
 
-                            case 130: //ok
+                            case EventList.SET_RE1_OK + EventList.SET_RE2_OFFSET: //ok
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_OK, "2");
                                 break;
 
-                            case 121: //time wait ok
+                            case EventList.SET_RE1_TIME_OK: //time wait ok
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_TIME_OK, "1");
                                 break;
 
-                            case 131: //time wait ok
+                            case EventList.SET_RE1_TIME_OK + EventList.SET_RE2_OFFSET: //time wait ok
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_TIME_OK, "2");
                                 break;
 
-                            case 122: //time off ok
+                            case EventList.SET_RE1_OFF_OK: //time off ok
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_OFF_OK, "1");
                                 break;
 
-                            case 132: //time off ok
+                            case EventList.SET_RE1_OFF_OK + EventList.SET_RE2_OFFSET: //time off ok
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_OFF_OK, "2");
                                 break;
 
-                            case 123: //time on ok
+                            case EventList.SET_RE1_ON_OK: //time on ok
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_ON_OK, "1");
                                 break;
                                 
-                            case 133: //time on ok
+                            case EventList.SET_RE1_ON_OK + EventList.SET_RE2_OFFSET: //time on ok
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_ON_OK, "2");
                                 break;
 
-                            case 124: //wrong time
+                            case EventList.SET_RE1_WRONG_TIME: //wrong time
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_WRONG_TIME, "1");
                                 break;
 
-                            case 134: //wrong time
+                            case EventList.SET_RE1_WRONG_TIME + EventList.SET_RE2_OFFSET: //wrong time
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_WRONG_TIME, "2");
                                 break;
 
-                            case 125: //insufficient credit
+                            case EventList.SET_RE1_NO_CREDIT: //insufficient credit
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_NO_CREDIT, "1");
                                 break;
 
-                            case 135: //insufficient credit
+                            case EventList.SET_RE1_NO_CREDIT + EventList.SET_RE2_OFFSET: //insufficient credit
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_NO_CREDIT, "2");
                                 break;
 
-                            case 126: //no calendar
+                            case EventList.SET_RE1_NO_CALENDAR: //no calendar
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_NO_CALENDAR, "1");
                                 break;
 
-                            case 136: //no calendar
+                            case EventList.SET_RE1_NO_CALENDAR + EventList.SET_RE2_OFFSET: //no calendar
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_NO_CALENDAR, "2");
                                 break;
 
-                            case 129: //wrong format
+                            case EventList.SET_RE1_WRONG: //wrong format
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_WRONG, "1");
                                 break;
 
-                            case 139: //wrong format
+                            case EventList.SET_RE1_WRONG + EventList.SET_RE2_OFFSET: //wrong format
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.SET_REx_WRONG, "2");
                                 break;
 
-                            case 140: //time wait ok
+                            case EventList.AL1_WAITTIME_OK: //time wait ok
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.AL1_WAITTIME_OK;
                                 break;
 
-                            case 141: //time wait NOK
+                            case EventList.AL1_WAITTIME_NOK: //time wait NOK
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.AL1_WAITTIME_NOK;
                                 break;
 
-                            case 142: //time wait ok
+                            case EventList.AL2_WAITTIME_OK: //time wait ok
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.AL2_WAITTIME_OK;
                                 break;
 
-                            case 143: //time wait NOK
+                            case EventList.AL2_WAITTIME_NOK: //time wait NOK
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.AL2_WAITTIME_NOK;
                                 break;
 
-                            case 149: //time wait wrong
+                            case EventList.ALx_WAITTIME_WRONG: //time wait wrong
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.ALx_WAITTIME_WRONG;
                                 break;
 
-                            case 150: //time wait ok
+                            case EventList.AL1_GOTIME_OK: //time wait ok
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.AL1_GOTIME_OK;
                                 break;
 
-                            case 151: //time wait NOK
+                            case EventList.AL1_GOTIME_NOK: //time wait NOK
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.AL1_GOTIME_NOK;
                                 break;
 
-                            case 152: //time wait ok
+                            case EventList.AL2_GOTIME_OK: //time wait ok
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.AL2_GOTIME_OK;
                                 break;
 
-                            case 153: //time wait NOK
+                            case EventList.AL2_GOTIME_NOK: //time wait NOK
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.AL2_GOTIME_NOK;
                                 break;
 
-                            case 159: //time wait wrong
+                            case EventList.ALx_GOTIME_WRONG: //time wait wrong
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.ALx_GOTIME_WRONG;
                                 break;
 
-                            case 160: //Alarm 1 input 1 activated - SMS
+                            case EventList.AL1_I1ACT_SMS: //Alarm 1 input 1 activated - SMS
 
                                 // The first argument is the alarm number and the second is the
                                 // input text put into the caption.
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_SMS, "1", "1");
                                 break;
 
-                            case 161: //Alarm 2
+                            case EventList.AL1_I2ACT_SMS: //Alarm 2
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_SMS, "1", "2");
                                 break;
 
-                            case 162: //Alarm AL1
+                            case EventList.AL1_I3ACT_SMS: //Alarm AL1
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_SMS, "1", "3");
                                 break;
 
-                            case 163: //Alarm 1 input 1 activated - RING
+                            case EventList.AL1_I1ACT_RING: //Alarm 1 input 1 activated - RING
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_RING, "1", "1");
                                 break;
 
-                            case 164: //Alarm 2
+                            case EventList.AL1_I2ACT_RING: //Alarm 2
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_RING, "1", "2");
                                 break;
 
-                            case 165: //Alarm 1
+                            case EventList.AL1_I3ACT_RING: //Alarm 1
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_RING, "1", "3");
                                 break;
 
-                            case 166: //Aliarm 1 input 1 set - SMS
+                            case EventList.AL1_ARMED_SMS: //Aliarm 1 input 1 set - SMS
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_ARMED_SMS, "1");
                                 break;
 
-                            case 167: //Aliarm 1 input 1 set - Switch
+                            case EventList.AL1_ARMED_SWITCH: //Aliarm 1 input 1 set - Switch
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_ARMED_SWITCH, "1");
                                 break;
 
-                            case 168: //Alarm 1 input 1 reset - SMS
+                            case EventList.AL1_DISARMED_SMS: //Alarm 1 input 1 reset - SMS
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_DISARMED_SMS, "1");
                                 break;
 
-                            case 169: //Alarm 1 input 1 reset - Switch
+                            case EventList.AL1_DISARMED_CHIP: //Alarm 1 input 1 reset - Switch
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_DISARMED_CHIP, "1");
                                 break;
 
-                            case 180: //Alarm 1 set already
+                            case EventList.AL1_SET_ALREADY_DONE: //Alarm 1 set already
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_SET_ALREADY_DONE, "1");
                                 break;
 
-                            case 170: //Alarm 2 input 1 activated - SMS
+                            case EventList.AL1_I1ACT_SMS + EventList.AL2_OFFSET: //Alarm 2 input 1 activated - SMS
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_SMS, "2", "1");
                                 break;
 
-                            case 171: //Alarm 2
+                            case EventList.AL1_I2ACT_SMS + EventList.AL2_OFFSET: //Alarm 2
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_SMS, "2", "2");
                                 break;
 
-                            case 172: //Alarm AL1
+                            case EventList.AL1_I3ACT_SMS + EventList.AL2_OFFSET: //Alarm AL1
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_SMS, "2", "AL1");
                                 break;
 
-                            case 173: //Alarm 1 input 1 activated - RING
+                            case EventList.AL1_I1ACT_RING + EventList.AL2_OFFSET: //Alarm 1 input 1 activated - RING
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_RING, "2", "1");
                                 break;
 
-                            case 174: //Alarm 2
+                            case EventList.AL1_I2ACT_RING + EventList.AL2_OFFSET: //Alarm 2
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_RING, "2", "2");
                                 break;
 
-                            case 175: //Alarm AL1
+                            case EventList.AL1_I3ACT_RING + EventList.AL2_OFFSET: //Alarm AL1
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_IxACT_RING, "2", "AL1");
                                 break;
 
-                            case 176: //Aliarm 1 input 1 set - SMS
+                            case EventList.AL1_ARMED_SMS + EventList.AL2_OFFSET: //Aliarm 1 input 1 set - SMS
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_ARMED_SMS, "2");
                                 break;
 
-                            case 177: //Aliarm 1 input 1 set - Switch
+                            case EventList.AL1_ARMED_SWITCH + EventList.AL2_OFFSET: //Aliarm 1 input 1 set - Switch
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_ARMED_SWITCH, "2");
                                 break;
 
-                            case 178: //Alarm 1 input 1 reset - SMS
+                            case EventList.AL1_DISARMED_SMS + EventList.AL2_OFFSET: //Alarm 1 input 1 reset - SMS
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_DISARMED_SMS, "2");
                                 break;
 
-                            case 179: //Alarm 1 input 1 reset - Switch
+                            case EventList.AL1_DISARMED_CHIP + EventList.AL2_OFFSET: //Alarm 1 input 1 reset - Switch
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_DISARMED_CHIP, "2");
                                 break;
 
-                            case 181:
+                            case EventList.AL2_SET_ALREADY_DONE:
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.ALx_SET_ALREADY_DONE, "2");
                                 break;
 
                             //184 - Alarm 1 reset by alarm state rstABy input - Dallas
 
-                            case 184:
+                            case EventList.RE1_ACTION_BY_DALLAS:
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.REx_ACTION_BY_DALLAS, "1");
                                 break;
 
                             //186 - Alarm 2
 
-                            case 186:
+                            case EventList.RE2_ACTION_BY_DALLAS:
 
                                 row["EventCaption"]     = string.Format(Texts.UCEvents.EventCaptions.REx_ACTION_BY_DALLAS, "2");
                                 break;
 
-                            case 190: //Penetration code okay
+                            case EventList.PEN_ADD_OK: //Penetration code okay
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.PEN_ADD_OK;
                                 break;
 
-                            case 230: //RTC synchronised when deleting monitor
+                            case EventList.TIME_SYNCHRONIZED: //RTC synchronised when deleting monitor
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.TIME_SYNCHRONIZED;
                                 break;
 
-                            case 240: //Turn on the device
+                            case EventList.INFO_TURN_ON: //Turn on the device
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.INFO_TURN_ON;
                                 break;
 
-                            case 241: //Power down
+                            case EventList.INFO_POWER_DOWN: //Power down
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.INFO_POWER_DOWN;
                                 break;
 
-                            case 242: //Turn off the device
+                            case EventList.INFO_TURN_OFF: //Turn off the device
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.INFO_TURN_OFF;
                                 break;
 
-                            case 243: //Turn off the device in 1 minute
+                            case EventList.INFO_TURN_OFF_NOW: //Turn off the device in 1 minute
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.INFO_TURN_OFF_NOW;
                                 break;
 
-                            case 244: //Power on
+                            case EventList.INFO_POWER_RECOVERY: //Power on
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.INFO_POWER_RECOVERY;
                                 break;
 
-                            case 247: //Turn on the device from SW
+                            case EventList.TURN_ON: //Turn on the device from SW
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.TURN_ON;
                                 break;
 
-                            case 248: //Turn off the device from SW
+                            case EventList.TURN_OFF: //Turn off the device from SW
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.TURN_OFF;
                                 break;
 
-                            case 253: //Erased
+                            case EventList.NUM_VALIDITY_ERASE: //Erased
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NUM_VALIDITY_ERASE;
                                 break;
 
-                            case 254: //No network signal
+                            case EventList.NO_SIGNAL: //No network signal
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.NO_SIGNAL;
                                 break;
 
-                            case 255: //Time Stamp
+                            case EventList.TIME_STAMP: //Time Stamp
 
                                 row["EventCaption"]     = Texts.UCEvents.EventCaptions.TIME_STAMP;
                                 break;
@@ -936,40 +938,40 @@ namespace TelnoZo.GSMCommander.Device.Events
 
 					switch(AppEvnt.AppID)
 					{
-						case 1000:	// APP_DEVSETTINGS_CHANGE
+						case AppEventList.APP_DEVSETTINGS_CHANGED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_DEVSETTINGS_CHANGED;
 							break;
-						case 1002:	// APP_PASS_CHANGE
+						case AppEventList.APP_PASS_CHANGED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_PASS_CHANGED;
 							break;
-						case 1010:	// APP_PHONE_ADD
+						case AppEventList.APP_PHONE_ADDED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_PHONE_ADDED;
 							break;
-						case 1012:	// APP_PHONE_CHANGE
+						case AppEventList.APP_PHONE_CHANGED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_PHONE_CHANGED;
 							break;
-						case 1014:	// APP_PHONE_ERASE
+						case AppEventList.APP_PHONE_ERASED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_PHONE_ERASED;
 							break;
-						case 1022:	// APP_CALENDAR_CHANGE
+						case AppEventList.APP_CALENDAR_CHANGED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_CALENDAR_CHANGED;
 							break;
-						case 1030:	// APP_CHIP_ADD
+						case AppEventList.APP_CHIP_ADDED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_CHIP_ADDED;
 							break;
-						case 1032:	// APP_CHIP_CHANGE
+						case AppEventList.APP_CHIP_CHANGED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_CHIP_CHANGED;
 							break;
-						case 1034:	// APP_CHIP_ERASE
+						case AppEventList.APP_CHIP_ERASED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_CHIP_ERASED;
 							break;
-						case 1100:	// APP_CONNECT
+						case AppEventList.APP_CONNECTED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_CONNECTED;
 							break;
-						case 1102:	// APP_DISCONNECT
+						case AppEventList.APP_DISCONNECTED:
 							row["EventCaption"]				= Texts.UCEvents.AppEventCaptions.APP_DISCONNECTED;
 							break;
-                        case 1104:	// APP_APPSTORE_CHANGE
+                        case AppEventList.APP_APPSTORE_CHANGE:
                             row["EventCaption"] = Texts.UCEvents.AppEventCaptions.APP_APPSTORE_CHANGE;
                             break;
 						default:

@@ -1050,7 +1050,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			cbGroup.Items.Clear();
 			// There are always four groups, matching the four group menu items in each context
 			// menu.
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < Memory.Calendar.COUNT_GROUPS; i++)
 			{
 				cbGroup.Items.Add(GetGroupName(i));
 			}
@@ -1253,9 +1253,9 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 				return;
 			}
 			// проверка на минимальную длину телефона
-			if ( DetailedData.PhoneNumber.Replace("+", "").Length < 6)
+			if ( DetailedData.PhoneNumber.Replace("+", "").Length < Memory.PhoneItems.PHONE_MIN_LENGTH)
 			{
-				MessageBox.Show( this, String.Format(Texts.UCPhoneList.MinimalPhoneLengthDialog.Message,6), Texts.UCPhoneList.MinimalPhoneLengthDialog.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show( this, String.Format(Texts.UCPhoneList.MinimalPhoneLengthDialog.Message,Memory.PhoneItems.PHONE_MIN_LENGTH), Texts.UCPhoneList.MinimalPhoneLengthDialog.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			// проверка на существование записи с таким же номером
@@ -1295,7 +1295,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			OperationDone();
 			// Event 1010 is logged when the saved record is the one just added; otherwise 1012 is
 			// logged. The marker is then cleared so later saves log 1012.
-			AddAppEvent( this.addingNewPosition == lastSelectedPhoneIndex ? (ushort)1010 : (ushort)1012);
+			AddAppEvent( this.addingNewPosition == lastSelectedPhoneIndex ? Memory.Events.AppEventList.APP_PHONE_ADDED : Memory.Events.AppEventList.APP_PHONE_CHANGED);
 			addingNewPosition = -1;
 		}
 
@@ -1388,7 +1388,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 				rec.Permissions = Permissions;
 				// The combo index is 0..3, while the record's Group is 1..4. Any index outside
 				// that range, including -1 for no selection, falls back to group 1.
-				if ( cbGroup.SelectedIndex < 0 || cbGroup.SelectedIndex >= 4)
+				if ( cbGroup.SelectedIndex < 0 || cbGroup.SelectedIndex >= Memory.Calendar.COUNT_GROUPS)
 				{
 					rec.Group = 1;
 				}
@@ -1448,34 +1448,34 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			get
 			{
 				ushort perms = 0;
-				if ( chbPerm0.Checked){ perms |= 0x0100;}
-				if ( chbPerm1.Checked){ perms |= 0x0200;}
-				if ( chbPerm2.Checked){ perms |= 0x0400;}
-				if ( chbPerm3.Checked){ perms |= 0x0800;}
-				if ( chbPerm6.Checked){ perms |= 0x4000;}
-				if ( chbPerm7.Checked){ perms |= 0x8000;}
-				if ( chbStatus0.Checked){ perms |= 0x0001;}
-				if ( chbStatus1.Checked){ perms |= 0x0002;}
-				if ( chbStatus2.Checked){ perms |= 0x0004;}
-				if ( chbStatus3.Checked){ perms |= 0x0008;}
-				if ( chbStatus4.Checked){ perms |= 0x0010;}
-				if ( chbStatus5.Checked){ perms |= 0x0020;}
+				if ( chbPerm0.Checked){ perms |= Memory.Permissions.RING1_MASK;}
+				if ( chbPerm1.Checked){ perms |= Memory.Permissions.RING2_MASK;}
+				if ( chbPerm2.Checked){ perms |= Memory.Permissions.SMS1_MASK;}
+				if ( chbPerm3.Checked){ perms |= Memory.Permissions.SMS2_MASK;}
+				if ( chbPerm6.Checked){ perms |= Memory.Permissions.CREDIT_MASK;}
+				if ( chbPerm7.Checked){ perms |= Memory.Permissions.MASTER_MASK;}
+				if ( chbStatus0.Checked){ perms |= Memory.Permissions.AL1_SMS_SEND_MASK;}
+				if ( chbStatus1.Checked){ perms |= Memory.Permissions.AL2_SMS_SEND_MASK;}
+				if ( chbStatus2.Checked){ perms |= Memory.Permissions.AL1_RING_MASK;}
+				if ( chbStatus3.Checked){ perms |= Memory.Permissions.AL2_RING_MASK;}
+				if ( chbStatus4.Checked){ perms |= Memory.Permissions.SYSTEM_SMS_MASK;}
+				if ( chbStatus5.Checked){ perms |= Memory.Permissions.READ_INPUTS_MASK;}
 				return perms;
 			}
 			set
 			{
-				chbPerm0.Checked = ( (value & 0x0100) == 0) ? false : true;
-				chbPerm1.Checked = ( (value & 0x0200) == 0) ? false : true;
-				chbPerm2.Checked = ( (value & 0x0400) == 0) ? false : true;
-				chbPerm3.Checked = ( (value & 0x0800) == 0) ? false : true;
-				chbPerm6.Checked = ( (value & 0x4000) == 0) ? false : true;
-				chbPerm7.Checked = ( (value & 0x8000) == 0) ? false : true;
-				chbStatus0.Checked = ( (value & 0x0001) == 0) ? false : true;
-				chbStatus1.Checked = ( (value & 0x0002) == 0) ? false : true;
-				chbStatus2.Checked = ( (value & 0x0004) == 0) ? false : true;
-				chbStatus3.Checked = ( (value & 0x0008) == 0) ? false : true;
-				chbStatus4.Checked = ( (value & 0x0010) == 0) ? false : true;
-				chbStatus5.Checked = ( (value & 0x0020) == 0) ? false : true;
+				chbPerm0.Checked = ( (value & Memory.Permissions.RING1_MASK) == 0) ? false : true;
+				chbPerm1.Checked = ( (value & Memory.Permissions.RING2_MASK) == 0) ? false : true;
+				chbPerm2.Checked = ( (value & Memory.Permissions.SMS1_MASK) == 0) ? false : true;
+				chbPerm3.Checked = ( (value & Memory.Permissions.SMS2_MASK) == 0) ? false : true;
+				chbPerm6.Checked = ( (value & Memory.Permissions.CREDIT_MASK) == 0) ? false : true;
+				chbPerm7.Checked = ( (value & Memory.Permissions.MASTER_MASK) == 0) ? false : true;
+				chbStatus0.Checked = ( (value & Memory.Permissions.AL1_SMS_SEND_MASK) == 0) ? false : true;
+				chbStatus1.Checked = ( (value & Memory.Permissions.AL2_SMS_SEND_MASK) == 0) ? false : true;
+				chbStatus2.Checked = ( (value & Memory.Permissions.AL1_RING_MASK) == 0) ? false : true;
+				chbStatus3.Checked = ( (value & Memory.Permissions.AL2_RING_MASK) == 0) ? false : true;
+				chbStatus4.Checked = ( (value & Memory.Permissions.SYSTEM_SMS_MASK) == 0) ? false : true;
+				chbStatus5.Checked = ( (value & Memory.Permissions.READ_INPUTS_MASK) == 0) ? false : true;
 			}
 		}
 
@@ -1507,7 +1507,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			}
 
 			OperationDone();
-			AddAppEvent(1014);
+			AddAppEvent(Memory.Events.AppEventList.APP_PHONE_ERASED);
 		}
 
 		// обновление обзора
@@ -1640,7 +1640,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			// Without a device, the search is capped at 0xff slots. Otherwise it is capped at the
 			// device's phone list capacity. If every slot below the cap is taken, the result is
 			// -1.
-			int freeIndex = 0xff;
+			int freeIndex = Memory.PhoneItems.COUNT_PHONES;
 			if ( device != null)
 			{
 				freeIndex = device.PhoneListCapacity;

@@ -1464,7 +1464,7 @@ namespace TelnoZo.GSMCommander.Device.Settings
         if (chbPerm2.Checked) p |= 0x04;
         if (chbPerm3.Checked) p |= 0x08;
         // With no group selected (-1), the group bits stay 0, which reads back as the first group.
-        if (cbGroup.SelectedIndex >= 0 && cbGroup.SelectedIndex < 4)
+        if (cbGroup.SelectedIndex >= 0 && cbGroup.SelectedIndex < Memory.Calendar.COUNT_GROUPS)
         {
           // Group 2 gives 0x20. Together with permissions 0 and 2 (0x05), the byte becomes 0x25.
           p |= (byte)(cbGroup.SelectedIndex << 4);
@@ -1654,7 +1654,7 @@ namespace TelnoZo.GSMCommander.Device.Settings
     {
       int oldIndex = cbGroup.SelectedIndex;
       cbGroup.Items.Clear();
-      for (int i = 0; i < 4; ++i)
+      for (int i = 0; i < Memory.Calendar.COUNT_GROUPS; ++i)
       {
         cbGroup.Items.Add(GetGroupName(i));
       }

@@ -138,7 +138,7 @@ namespace TelnoZo.GSMCommander
 				// Integer percentage, so 30 of 120 gives 25; a max of zero throws
 				// DivideByZeroException.
 				this.Loader.Value = val * 100 / max;
-				this.Loader.Caption = (string)Texts.ProgressOperationCaption[(int)op];
+				this.Loader.Caption = Texts.ProgressOperationCaption[(int)op];
 			}
 
 			// Pumps the message queue so the loader can repaint and input is handled while a long
@@ -184,7 +184,7 @@ namespace TelnoZo.GSMCommander
 			// index.
 			if (this.device.Database.GroupNames[index] != null && this.device.Database.GroupNames[index] != "")
 				return this.device.Database.GroupNames[index];
-			return (string)Texts.FGroups.labGroups[index];
+			return Texts.FGroups.labGroups[index];
 		}
 	}
 }

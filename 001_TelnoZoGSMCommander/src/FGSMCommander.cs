@@ -117,12 +117,12 @@ namespace TelnoZo.GSMCommander
             }
             // The window is restored after the connection attempt, so any dialogs raised while
             // connecting come before the window is repositioned.
-            this.WindowState = (bool) Configuration.GetBool(GSMConfigurationItems.App.Window.Maximized) ? FormWindowState.Maximized : FormWindowState.Normal;
+            this.WindowState = Configuration.GetBool(GSMConfigurationItems.App.Window.Maximized) ? FormWindowState.Maximized : FormWindowState.Normal;
 			this.Location = new Point(
-				(int) Configuration.GetInt(GSMConfigurationItems.App.Window.PositionX),
-				(int) Configuration.GetInt(GSMConfigurationItems.App.Window.PositionY));
-			this.Width = (int) Configuration.GetInt(GSMConfigurationItems.App.Window.Width);
-			this.Height = (int) Configuration.GetInt(GSMConfigurationItems.App.Window.Height);
+				Configuration.GetInt(GSMConfigurationItems.App.Window.PositionX),
+				Configuration.GetInt(GSMConfigurationItems.App.Window.PositionY));
+			this.Width = Configuration.GetInt(GSMConfigurationItems.App.Window.Width);
+			this.Height = Configuration.GetInt(GSMConfigurationItems.App.Window.Height);
 		}
 
 
@@ -573,7 +573,7 @@ namespace TelnoZo.GSMCommander
                 Device_Disconnect();
 
 				// A failed connection overwrites the remembered port with -1.
-				Configuration.Set(GSMConfigurationItems.Device.LastUsedPort, (int) -1);
+				Configuration.Set(GSMConfigurationItems.Device.LastUsedPort, -1);
 
                 return;
 			}
@@ -811,7 +811,7 @@ namespace TelnoZo.GSMCommander
             if (device == null || device.Mode == EMode.Disconnected)
             {
                 Device.FConnectDialog fcd = new Device.FConnectDialog();
-                fcd.Port = (int)Configuration.GetInt(GSMConfigurationItems.Device.LastUsedPort);
+                fcd.Port = Configuration.GetInt(GSMConfigurationItems.Device.LastUsedPort);
                 if (fcd.ShowDialog(this) != DialogResult.OK)
                     return;
                 // The chosen port is remembered before connecting. Device_Connect replaces it with

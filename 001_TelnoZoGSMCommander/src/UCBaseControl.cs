@@ -181,7 +181,7 @@ namespace TelnoZo.GSMCommander
                 // * 100 / 120 = 25. Multiplying before dividing keeps the integer result from
                 // rounding to zero.
                 Loader.Value = val * 100 / max;
-                Loader.Caption = (string)Texts.ProgressOperationCaption[(int)op];
+                Loader.Caption = Texts.ProgressOperationCaption[(int)op];
             }
             // This runs even when the loader is hidden, so the window keeps repainting and
             // handling input during long device operations.
@@ -308,7 +308,7 @@ namespace TelnoZo.GSMCommander
             }
             else
             {
-                return (string)Texts.FGroups.labGroups[index];
+                return Texts.FGroups.labGroups[index];
             }
         }
 
@@ -344,8 +344,8 @@ namespace TelnoZo.GSMCommander
         {
             DialogResult dr =
                     MessageBox.Show(
-                        (string)Texts.UCBaseControl.SaveConfirmDialog.Message,
-                        (string)Texts.UCBaseControl.SaveConfirmDialog.Title,
+                        Texts.UCBaseControl.SaveConfirmDialog.Message,
+                        Texts.UCBaseControl.SaveConfirmDialog.Title,
                         MessageBoxButtons.YesNo
                     );
             return (dr == DialogResult.Yes);

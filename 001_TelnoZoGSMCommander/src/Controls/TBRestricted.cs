@@ -151,9 +151,9 @@ namespace TelnoZo.GSMCommander.Controls
 				if(errorMessage == "")
 				{
 					if(allowHex)
-						return (string)Texts.Controls.TBNumberErrorMessageHEX;
+						return Texts.Controls.TBNumberErrorMessageHEX;
 					else
-						return string.Format((string)Texts.Controls.TBNumberErrorMessage, min.ToString(), max.ToString());
+						return string.Format(Texts.Controls.TBNumberErrorMessage, min.ToString(), max.ToString());
 				}
 				else
 					return base.ErrorMessage;
@@ -195,7 +195,7 @@ namespace TelnoZo.GSMCommander.Controls
 			get
 			{
 				if(errorMessage == "")
-					return string.Format((string)Texts.Controls.TBPhoneNumberErrorMessage, phoneSize);
+					return string.Format(Texts.Controls.TBPhoneNumberErrorMessage, phoneSize);
 				return base.ErrorMessage;
 			}
 			set

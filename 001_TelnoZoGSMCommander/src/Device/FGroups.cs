@@ -68,7 +68,7 @@ namespace TelnoZo.GSMCommander.Device
 				// indexing throws.
 				if (value[0] == null || value[0] == "")
 				{
-					this.tbGroup0.Text = (string)Localization.Texts.FGroups.labGroups[0];
+					this.tbGroup0.Text = Localization.Texts.FGroups.labGroups[0];
 				}
 				else
 				{
@@ -76,7 +76,7 @@ namespace TelnoZo.GSMCommander.Device
 				}
 				if (value[1] == null || value[1] == "")
 				{
-					this.tbGroup1.Text = (string)Localization.Texts.FGroups.labGroups[1];
+					this.tbGroup1.Text = Localization.Texts.FGroups.labGroups[1];
 				}
 				else
 				{
@@ -84,7 +84,7 @@ namespace TelnoZo.GSMCommander.Device
 				}
 				if (value[2] == null || value[2] == "")
 				{
-					this.tbGroup2.Text = (string)Localization.Texts.FGroups.labGroups[2];
+					this.tbGroup2.Text = Localization.Texts.FGroups.labGroups[2];
 				}
 				else
 				{
@@ -92,7 +92,7 @@ namespace TelnoZo.GSMCommander.Device
 				}
 				if (value[3] == null || value[3] == "")
 				{
-					this.tbGroup3.Text = (string)Localization.Texts.FGroups.labGroups[3];
+					this.tbGroup3.Text = Localization.Texts.FGroups.labGroups[3];
 				}
 				else
 				{
@@ -106,14 +106,14 @@ namespace TelnoZo.GSMCommander.Device
 		/// </summary>
 		public override void Localize(bool localizeChildren)
 		{
-			this.Text = (string)Localization.Texts.FGroups.Title;
-			this.labGroup0.Text = (string)Localization.Texts.FGroups.labGroups[0];
-			this.labGroup1.Text = (string)Localization.Texts.FGroups.labGroups[1];
-			this.labGroup2.Text = (string)Localization.Texts.FGroups.labGroups[2];
-			this.labGroup3.Text = (string)Localization.Texts.FGroups.labGroups[3];
+			this.Text = Localization.Texts.FGroups.Title;
+			this.labGroup0.Text = Localization.Texts.FGroups.labGroups[0];
+			this.labGroup1.Text = Localization.Texts.FGroups.labGroups[1];
+			this.labGroup2.Text = Localization.Texts.FGroups.labGroups[2];
+			this.labGroup3.Text = Localization.Texts.FGroups.labGroups[3];
 			
-			this.butSave.Text = (string)Localization.Texts.Buttons.butSave;
-			this.butCancel.Text = (string)Localization.Texts.Buttons.butCancel;
+			this.butSave.Text = Localization.Texts.Buttons.butSave;
+			this.butCancel.Text = Localization.Texts.Buttons.butCancel;
 
 			// The base call comes last so this form's own texts are set before children are
 			// handled.

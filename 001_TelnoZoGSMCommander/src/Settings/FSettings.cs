@@ -366,36 +366,36 @@ namespace TelnoZo.GSMCommander.Settings
 		#region Public methods
 		public override void Localize(bool localizeChildren)
 		{
-			Text = (string)Localization.Texts.FSettings.Title;
-			gbLanguage.Text = (string)Localization.Texts.FSettings.gbLanguage;
-			labLanguage.Text = (string)Localization.Texts.FSettings.labLanguage;
-			gbDatabase.Text = (string)Localization.Texts.FSettings.gbDatabase;
-			labDBFilename.Text = (string)Localization.Texts.FSettings.labDBFilename;
-			labDBPath.Text = (string)Localization.Texts.FSettings.labDBPath;
-			labDBFormat.Text = (string)Localization.Texts.FSettings.labDBFormat;
-			rbDBFormatBIN.Text = (string)Localization.Texts.FSettings.rbDBFormatBIN;
-			rbDBFormatXML.Text = (string)Localization.Texts.FSettings.rbDBFormatXML;
-			labNumberPrefix.Text = (string)Localization.Texts.FSettings.labNumberPrefix;
-			gbPhones.Text = (string)Localization.Texts.FSettings.gbPhones;
-			gbOther.Text = (string)Localization.Texts.FSettings.gbOther;
-			chbToolTipsDisabled.Text = (string)Localization.Texts.FSettings.chbTTD;
-			chbStoreAppEv.Text = (string)Localization.Texts.FSettings.chbStoreAppEv;
-			chbAutoEvLoading.Text = (string)Localization.Texts.FSettings.chbAutoEvLoading;
-			labInterval.Text = (string)Localization.Texts.FSettings.labInterval;
-			butCancel.Text = (string)Localization.Texts.Buttons.butCancel;
-			butSave.Text = (string)Localization.Texts.Buttons.butSave;
+			Text = Localization.Texts.FSettings.Title;
+			gbLanguage.Text = Localization.Texts.FSettings.gbLanguage;
+			labLanguage.Text = Localization.Texts.FSettings.labLanguage;
+			gbDatabase.Text = Localization.Texts.FSettings.gbDatabase;
+			labDBFilename.Text = Localization.Texts.FSettings.labDBFilename;
+			labDBPath.Text = Localization.Texts.FSettings.labDBPath;
+			labDBFormat.Text = Localization.Texts.FSettings.labDBFormat;
+			rbDBFormatBIN.Text = Localization.Texts.FSettings.rbDBFormatBIN;
+			rbDBFormatXML.Text = Localization.Texts.FSettings.rbDBFormatXML;
+			labNumberPrefix.Text = Localization.Texts.FSettings.labNumberPrefix;
+			gbPhones.Text = Localization.Texts.FSettings.gbPhones;
+			gbOther.Text = Localization.Texts.FSettings.gbOther;
+			chbToolTipsDisabled.Text = Localization.Texts.FSettings.chbTTD;
+			chbStoreAppEv.Text = Localization.Texts.FSettings.chbStoreAppEv;
+			chbAutoEvLoading.Text = Localization.Texts.FSettings.chbAutoEvLoading;
+			labInterval.Text = Localization.Texts.FSettings.labInterval;
+			butCancel.Text = Localization.Texts.Buttons.butCancel;
+			butSave.Text = Localization.Texts.Buttons.butSave;
 			// The language list is rebuilt on every localization so that the names appear in the
 			// current language. Clearing the items resets the selection, so Settings must be
 			// assigned again afterwards.
 			Populate_Languages();
-			ttBase.SetToolTip(this.tbNumberPrefix, (string)Localization.Texts.FSettings.ToolTips.ttPrefix);
-			ttBase.SetToolTip(this.chbToolTipsDisabled, (string)Localization.Texts.FSettings.ToolTips.ttTTD);
-			ttBase.SetToolTip(this.chbStoreAppEv, (string)Localization.Texts.FSettings.ToolTips.ttStoreAppEv);
-			ttBase.SetToolTip(this.chbAutoEvLoading, (string)Localization.Texts.FSettings.ToolTips.ttAutoEvLoading);
+			ttBase.SetToolTip(this.tbNumberPrefix, Localization.Texts.FSettings.ToolTips.ttPrefix);
+			ttBase.SetToolTip(this.chbToolTipsDisabled, Localization.Texts.FSettings.ToolTips.ttTTD);
+			ttBase.SetToolTip(this.chbStoreAppEv, Localization.Texts.FSettings.ToolTips.ttStoreAppEv);
+			ttBase.SetToolTip(this.chbAutoEvLoading, Localization.Texts.FSettings.ToolTips.ttAutoEvLoading);
 			// A NumericUpDown is made of inner edit and spin controls, so the tooltip is set on
 			// each of them; a tooltip on the box itself would not show while hovering over them.
 			foreach (Control ctl in this.nudInterval.Controls) {
-				ttBase.SetToolTip(ctl, (string)Localization.Texts.FSettings.ToolTips.ttInterval);
+				ttBase.SetToolTip(ctl, Localization.Texts.FSettings.ToolTips.ttInterval);
 			}
 			base.Localize(localizeChildren);
 		}

@@ -63,7 +63,7 @@ namespace TelnoZo.GSMCommCore.Protocol
 			public const int			SMS1_MASK	= 0x400;
 			public const int			SMS2_MASK	= 0x800;
 			public const ushort			GROUP_MASK_INDEX = 12;
-			public static readonly ushort GROUP_MASK		= (ushort)0x3000;
+			public static readonly ushort GROUP_MASK		= 0x3000;
 			public const int			CREDIT_MASK	= 0x4000;
 			public const int			MASTER_MASK  = 0x8000;
 

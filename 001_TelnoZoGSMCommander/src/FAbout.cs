@@ -119,7 +119,7 @@ namespace TelnoZo.GSMCommander
 			this.MinimizeBox = false;
 			this.Name = "FAbout";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "FAbout2";
+			this.Text = "FAbout";
 			this.ResumeLayout(false);
 
 		}

@@ -189,7 +189,7 @@ namespace TelnoZo.GSMCommander
         }
 
         /// <summary>
-        /// Nontythless called by child-element of this control
+        /// Called by this control when a device operation has finished
         /// </summary>
         public void OperationDone()
         {

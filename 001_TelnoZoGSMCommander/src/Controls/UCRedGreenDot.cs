@@ -73,7 +73,7 @@ namespace TelnoZo.GSMCommander.Controls {
             this.panGreen.Name = "panGreen";
             this.panGreen.Size = new System.Drawing.Size(16, 16);
             this.panGreen.TabIndex = 0;
-            this.panGreen.Click += new System.EventHandler(this.PictureBox_Click);
+            this.panGreen.Click += new System.EventHandler(this.Dot_Click);
             this.panGreen.MouseEnter += new System.EventHandler(this.UCRedGreenDot_MouseEnter);
             // 
             // panRed
@@ -84,7 +84,7 @@ namespace TelnoZo.GSMCommander.Controls {
             this.panRed.Name = "panRed";
             this.panRed.Size = new System.Drawing.Size(16, 16);
             this.panRed.TabIndex = 0;
-            this.panRed.Click += new System.EventHandler(this.PictureBox_Click);
+            this.panRed.Click += new System.EventHandler(this.Dot_Click);
             this.panRed.MouseEnter += new System.EventHandler(this.UCRedGreenDot_MouseEnter);
             // 
             // UCRedGreenDot
@@ -93,7 +93,7 @@ namespace TelnoZo.GSMCommander.Controls {
             this.Controls.Add(this.panRed);
             this.Name = "UCRedGreenDot";
             this.Size = new System.Drawing.Size(16, 16);
-            this.Click += new System.EventHandler(this.PictureBox_Click);
+            this.Click += new System.EventHandler(this.Dot_Click);
             this.ResumeLayout(false);
 
 		}
@@ -103,7 +103,7 @@ namespace TelnoZo.GSMCommander.Controls {
 		/// Toggles before raising CustomClick so handlers see the new Value. ModifierKeys tells
 		/// them whether Shift or Ctrl was held.
 		/// </summary>
-		private void PictureBox_Click(object sender, System.EventArgs e) {
+		private void Dot_Click(object sender, System.EventArgs e) {
 			Value = !Value;
 			if(d != null)
 				d(this, ModifierKeys);
@@ -116,7 +116,7 @@ namespace TelnoZo.GSMCommander.Controls {
 		}
 
 		/// <summary>
-		/// Set time scope for ubender hour to tool tip
+		/// Sets the time span of the given half-hour as the tool tip
 		/// </summary>
 		/// <param name="tt">Tool tip</param>
 		/// <param name="val">Hour</param>

@@ -101,7 +101,7 @@ namespace TelnoZo.GSMCommander.Settings
 		/// Zapnout automatické stahování (pouze při online)
 		/// </summary>
 		public bool AutoEvLoadingEnabled;
-		private int aeli;
+		private int autoEvLoadingInterval;
 		/// <summary>
 		/// Interval automatického stahování (v sekundách)
 		/// </summary>
@@ -109,11 +109,11 @@ namespace TelnoZo.GSMCommander.Settings
 		{
 			get 
 			{
-				return (aeli > 0 ? aeli : 1);
+				return (autoEvLoadingInterval > 0 ? autoEvLoadingInterval : 1);
 			}
 			set 
 			{
-				aeli = (value > 0 ? value : 1);
+				autoEvLoadingInterval = (value > 0 ? value : 1);
 			}
 		}
 	}

@@ -1256,32 +1256,32 @@ namespace TelnoZo.GSMCommCore.Device
         public int ResetPermissions()
         {
             int error = 0;
-            byte[] ping = new byte[128];
-            byte[] pingBak = new byte[127];
-            byte[] pingbak2;
+            byte[] halfPage = new byte[128];
+            byte[] shortHalfPage = new byte[127];
+            byte[] secondHalf;
             // On old firmware the second half of each table is written with only 127 bytes, so the
             // byte at offset 255 of each page is not touched; SwTimes uses 1791 and 2047 on that
             // firmware.
-            if (this.OldFWVersion) pingbak2 = pingBak;
-            else pingbak2 = ping;
+            if (this.OldFWVersion) secondHalf = shortHalfPage;
+            else secondHalf = halfPage;
             // The low-byte permission page at 1792 is zeroed and the high-byte page at 1536 is
             // filled with 0x0F, matching PermissionsData_Set's layout.
-            error = RawData_Set(1792, ping);                             // 128 zaznamu
+            error = RawData_Set(1792, halfPage);                             // 128 zaznamu
             if (this.ProgressReport != null) this.ProgressReport(1, 4, EProgressingOperation.Permissions_Save);
-            error |= RawData_Set(1920, pingbak2);                        // 128 zaznamu
+            error |= RawData_Set(1920, secondHalf);                        // 128 zaznamu
             if (this.ProgressReport != null) this.ProgressReport(2, 4, EProgressingOperation.Permissions_Save);
             if (Errors.IsError(error)) return SyncError(error);
-            for (int i = 0; i < ping.Length; i++)
+            for (int i = 0; i < halfPage.Length; i++)
             {
-                ping[i] = 0x0F;
+                halfPage[i] = 0x0F;
             }
-            for (int i = 0; i < pingBak.Length; i++)
+            for (int i = 0; i < shortHalfPage.Length; i++)
             {
-                pingBak[i] = 0x0F;
+                shortHalfPage[i] = 0x0F;
             }
-            error = RawData_Set(1536, ping);                             // 128 zaznamu
+            error = RawData_Set(1536, halfPage);                             // 128 zaznamu
             if (this.ProgressReport != null) this.ProgressReport(3, 4, EProgressingOperation.Permissions_Save);
-            error |= RawData_Set(1664, pingbak2);                        // 128 zaznamu
+            error |= RawData_Set(1664, secondHalf);                        // 128 zaznamu
             if (this.ProgressReport != null) this.ProgressReport(4, 4, EProgressingOperation.Permissions_Save);
             if (Errors.IsError(error)) return SyncError(error);
             return error;

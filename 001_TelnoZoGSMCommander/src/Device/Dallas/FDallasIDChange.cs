@@ -312,7 +312,7 @@ namespace TelnoZo.GSMCommander.Device.Dallas {
 
         #endregion
 
-        #region IFBase Members
+        #region FBaseForm Members
 
         /// <summary>
         /// Tab control title

@@ -1332,8 +1332,8 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			}
 			// Column 0 of the view is Position. The view is sorted, so the grid row index is not
 			// an index into phoneDataCollection; the record is looked up by position instead.
-			int csvIndex = (int)dvPhones[dgPhones.CurrentRowIndex][0];
-			int vectorIndex = this.GetIndexOf( phoneDataCollection, csvIndex);
+			int position = (int)dvPhones[dgPhones.CurrentRowIndex][0];
+			int vectorIndex = this.GetIndexOf( phoneDataCollection, position);
 			if ( vectorIndex == -1)
 			{
 				ChangeBySystem = false;
@@ -1343,7 +1343,7 @@ namespace TelnoZo.GSMCommander.Device.PhoneNumbers
 			ChangeBySystem = false;
 			lastSelectedRow = dgPhones.CurrentRowIndex;
 			// Remembered so that the next ChangesCheck saves edits against this record's position.
-			lastSelectedPhoneIndex = csvIndex;
+			lastSelectedPhoneIndex = position;
 			SetFormDependency();
 		}
 

@@ -3,7 +3,7 @@
 # starts Xvfb (:99) where there is no display, the stand-in on ./run/COM1, then the program in ./run.
 set -euo pipefail
 cd "$(dirname "$0")"
-exe=001_TelnoZoGSMCommander/bin/Release/net48/TelnoZoGSMCommander.exe
+exe=TelnoZoGSMCommander/bin/Release/net48/TelnoZoGSMCommander.exe
 [ -f "$exe" ] || dotnet build TelnoZoGSMCommander.sln -c Release -nologo -v q
 . stubs/display.sh
 [ -z "${started_display:-}" ] || echo "display $DISPLAY (screenshot: import -display $DISPLAY -window root shot.png)"
